@@ -1,0 +1,66 @@
+using UnityEngine;
+
+public class DialogBuyWithCoinController : AbstractController {
+	
+	private DialogBuyWithCoinView dialogCommonView;
+	
+	// Use this for initialization
+	void Awake ()
+	{
+		dialogCommonView = this.GetComponent<DialogBuyWithCoinView>();
+		dialogCommonView.delConfirm = Confirm;
+		dialogCommonView.delCancel = Cancel;
+		
+		this.DisableLevelView();
+	}
+	
+	void Confirm(GameObject button)
+	{
+		// The caller's callback runs first and the dialog then closes, whether or not a callback
+		// was supplied.
+		if(dialogCommonView.delConfirmAdditional != null)
+		{
+			dialogCommonView.delConfirmAdditional(button);
+		}
+		
+		Close();
+	}
+	
+	void Cancel(GameObject button)
+	{
+		if(dialogCommonView.delCancelAdditional != null)
+		{
+			dialogCommonView.delCancelAdditional(button);
+		}
+		
+		Close();
+	}
+	
+	void Close()
+	{
+		// When scaling is on, Remove is delayed 0.2s so the MoveOut tween can finish; when scaling
+		// is off, Remove runs at once.
+		if(dialogCommonView.ScaleAble)
+		{
+			dialogCommonView.MoveOut();
+			Invoke("CloseInvoke", 0.2f);
+		}
+		else
+		{
+			CloseInvoke();
+		}
+	}
+
+	protected void CloseInvoke()
+	{
+		this.Remove();
+	}
+	
+	/// <summary>
+	/// The hardware back key acts as Cancel, so the cancel callback runs.
+	/// </summary>
+	public override void Back(GameObject button)
+	{
+		Cancel(button);
+	}
+}
