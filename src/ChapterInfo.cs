@@ -6,6 +6,7 @@ public class ChapterInfo
 	public ChapterInfo(int id, int gid, int nameStringId, int hintStringId, int chapterType, int shopInfoId, int rankId)
 	{
 		mId = id; mGID = gid; mNameStringId = nameStringId; mHintStringId = hintStringId;
+		mChapterType = chapterType;
 		mShopInfoId = shopInfoId;
 		mRankId = rankId;
 		// A saved level of -1 or no entry means the chapter is locked; 0 or more is the number of

@@ -21,7 +21,6 @@ public class ExamController : AbstractController {
 		examView.delSelectNext = SelectNext;
 		examView.delShowCarSelect = ShowDetail;
 		examView.delBack = Back;
-		examView.commonController = commonController;
 		// Touches above five sixths of the screen height, the title bar area, are ignored for
 		// swiping.
 		posMaxY = 0.8333333333f * Screen.height;
@@ -130,10 +129,9 @@ public class ExamController : AbstractController {
 	
 	public void Init(CommonController controller)
 	{
-		commonController = controller;
+		commonController = examView.commonController = controller;
 		if (commonController)
 			commonController.HideCarView();
-		examView.Init();
 	}
 	
 	public override void Back(GameObject button)

@@ -170,8 +170,7 @@ public class ItemExamWidget : AbstractWidget
 
     public void OnFinished()
     {
-        // Writes the level page index, not an exam index, when this page stops centred.
-        GameSettings.IndexLevelPage = index;
+        GameSettings.IndexExamPage = index;
         view.UpdateIndexTip();
     }
 
@@ -222,6 +221,6 @@ public class ItemExamWidget : AbstractWidget
 
     public LevelInfo ExamInfo
     {
-        get { return chapterInfo; }
+        get { return levelInfo; }
     }
 }

@@ -963,9 +963,10 @@ public class NewResultView : AbstractView
                 imgPass.gameObject.SetActive(true);
                 imgPass.spriteName = "TextFAIL";
 
-                // A failure is counted only while the exam's rank is not yet obtained. Regular
-                // levels count failures only until the first star.
-                if (ArchiveInfoData.datas[currentArchive].IsObtainedByExam == false)
+                // A failure is counted only while the exam's rank (its 1-based place in the exam
+                // chapter, as in the win branch) is not yet obtained. Regular levels count
+                // failures only until the first star.
+                if (ArchiveInfoData.datas[info1.Id - (LevelInfoManager.GetExamChapter().LevelInfos)[0].Id + 1].IsObtainedByExam == false)
                 {
                     info1.Fail();
                 }
@@ -1184,10 +1185,11 @@ public class NewResultView : AbstractView
             }
         }
 
-        // The record is overwritten with this run's total on every call, including a slower run or
-        // -1 for an unfinished one. That is why savedRecordTime is captured first, for
+        // The record keeps the best finished time: only a finished run faster than it (or the
+        // first one) replaces it. savedRecordTime, captured first, keeps the old value for
         // ShowOnlineButton to compare against.
-        info1.RecordTime = totalTime1;
+        if (totalTime1 > 0 && (info1.RecordTime <= 0 || totalTime1 < info1.RecordTime))
+            info1.RecordTime = totalTime1;
         if (totalTime1 == -1)
         {
             if (info1.RaceType.Id == 2)

@@ -1,0 +1,40 @@
+/// <summary>
+/// The skill-point ranking: rank, avatar, name, skill points.
+/// </summary>
+public class SkillDataProvider : TableDataProvider
+{
+	public SkillDataProvider()
+	{
+		columns = 4;
+	}
+
+	public override CellLayout[] GetHeaderLayout()
+	{
+		return new CellLayout[] { new CellLayout(0.15f), new CellLayout(0.15f), new CellLayout(0.4f), new CellLayout(0.3f) };
+	}
+
+	public override CellLayout[] GetRowLayout()
+	{
+		return new CellLayout[] { new CellLayout(0.15f), new CellLayout(0.15f, true), new CellLayout(0.4f), new CellLayout(0.3f) };
+	}
+
+	public override string[] GetHeaderData()
+	{
+		return new string[] { Hili(i18n.GetString(564)), "", Hili(i18n.GetString(563)), Hili(i18n.GetString(261)) };
+	}
+
+	public override string[] GetRowData(int index)
+	{
+		return SetRowData(index, mResponse.userList[index - GetPageOffset()]);
+	}
+
+	public string[] SetRowData(int position, EntityUserInfo info)
+	{
+		return new string[] { Position(position), "Avatar_" + info.icon, Hili(info.name), Hili(info.skill) };
+	}
+
+	protected override void SendRequest(int? pageOffset, OnlineController.ResponseDelegate callback)
+	{
+		OnlineController.Instance.GetSkillRank(pageOffset, pageSize, callback);
+	}
+}
