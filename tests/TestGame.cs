@@ -9,7 +9,7 @@ public abstract class TestGame
 {
 	protected TestGame()
 	{
-		PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "racing-test-prefs.json");
+		PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "racing-test-prefs-" + System.Environment.ProcessId + ".json");
 		PlayerPrefs.DeleteAll();
 		PlayerLoop.throwExceptions = true;
 	}

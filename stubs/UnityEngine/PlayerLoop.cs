@@ -307,6 +307,7 @@ namespace UnityEngine
 			coroutines.Clear();
 			loads.Clear();
 			pendingLevel = null;
+			Application.loadedLevelName = null;
 			Application.quitRequested = false;
 			Time.timeScale = 1;
 		}
