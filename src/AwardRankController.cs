@@ -117,6 +117,11 @@ public class AwardRankController : AbstractController
 
 	private void OnMatchStartInfo(object request, object response, int error)
 	{
+		// The leaderboard was closed while waiting: the player gave up the start.
+		if (awardRankView == null)
+		{
+			return;
+		}
 		awardRankView.ShowWaiting(false, i18n.GetString(27) + "...");
 		if (error != (int)Constant.ErrorCode.NO_ERROR)
 		{

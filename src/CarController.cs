@@ -36,6 +36,10 @@ public class CarController : AbstractController
 		carView.delBack = Back;
 	}
 
+	/// <summary>
+	/// Listed before CarView on its object, so this runs before CarView.Start, which hands the
+	/// controller to the paint swatches.
+	/// </summary>
 	private void Start()
 	{
 		PushView(this);
@@ -129,12 +133,12 @@ public class CarController : AbstractController
 	}
 
 	/// <summary>
-	/// Runs after CarView's ticket purchase and car animation. A car that breaks the level's limit
-	/// (types 3 and 4) is swapped for the limit car instead of starting.
+	/// Runs after CarView's ticket purchase and car animation. A car that breaks the level's or the
+	/// prize match's limit is swapped for the limit car instead of starting.
 	/// </summary>
 	private void StartGame(GameObject btn)
 	{
-		if (!SceneConstant.isAwardRank && carView.CheckLimit())
+		if (IsLimited())
 		{
 			carView.ChangeToLimitCar(null);
 			return;
@@ -143,6 +147,20 @@ public class CarController : AbstractController
 		AudioUtil.PlaySoundEffect(carView.soundContinue);
 		Constant.SceneName2Load = SCENE_RACE;
 		Application.LoadLevel(SCENE_LOADING);
+	}
+
+	/// <summary>
+	/// A prize match enforces its "car" and "class" limits (types 3 to 6) through the fitting car;
+	/// a level through CarView.CheckLimit.
+	/// </summary>
+	private bool IsLimited()
+	{
+		if (SceneConstant.isAwardRank)
+		{
+			return AwardRankManager.CurrentEntity.GetLimitTypeId() >= LimitInfoData.LMT_CAR
+				&& CarInfoManager.AwardRankFitCarIndex != CarInfoManager.GetCurrentCarInfo().Id;
+		}
+		return carView.CheckLimit();
 	}
 
 	private void GotoLevelView(GameObject btn)
@@ -159,13 +177,17 @@ public class CarController : AbstractController
 		{
 			carView.Hide4Paint();
 		}
-		else if (carView.IsGarageEntry)
+		else if (SceneConstant.isAwardRank)
 		{
-			Application.LoadLevel(SCENE_MAIN);
+			SceneConstant.ShowCommonScene(3);
 		}
-		else if (entry == 0)
+		else if (carView.IsGarageEntry || entry == 0)
 		{
-			// Online view: lives in the main scene.
+			// The main menu; the records tab's online view is opened again from there.
+			if (!carView.IsGarageEntry)
+			{
+				MainController.onlineLevel = LevelInfoManager.GetSelectedLevelInfo();
+			}
 			Application.LoadLevel(SCENE_MAIN);
 		}
 		else if (entry == 2)

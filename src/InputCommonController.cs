@@ -22,6 +22,8 @@ public class InputCommonController : AbstractController {
 			return;
 		
 		inputCommonView.SaveInput();
+		if(inputCommonView.NeedUpload)
+			OnlineController.Instance.UpdateAll();
 		inputCommonView.Answer(button, true);
 		this.Remove();
 	}

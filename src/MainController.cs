@@ -7,6 +7,10 @@ public class MainController : AbstractController
 {
 	public MainView mainView;
 
+	/// <summary>Set when the garage opened from a records tab goes back: the main menu opens the
+	/// online view again on that level.</summary>
+	public static LevelInfo onlineLevel;
+
 	void Awake()
 	{
 		mainView = GetComponent<MainView>();
@@ -17,6 +21,7 @@ public class MainController : AbstractController
 		mainView.delSetting = ShowSetting;
 		mainView.delOffline = go => SceneConstant.ShowCommonScene(0);
 		mainView.delExam = go => SceneConstant.ShowCommonScene(2);
+		mainView.delShowGarage = go => { CarView.entry = (int)CarView.EntryEnum.garage; SceneConstant.ShowCommonScene(1); };
 		mainView.delOnline = go => ViewOnline.Show(this);
 		mainView.delAwardRank = go => SceneConstant.ShowCommonScene(3);
 	}
@@ -30,6 +35,14 @@ public class MainController : AbstractController
 		mainView.drawerAvatar.btnClose.SetDelegate(HideAvatar);
 		mainView.btnGiftFirst.SetDelegate(ShowGift);
 		UpdateGift(null);
+		if (onlineLevel != null)
+		{
+			if (onlineLevel.ChapterId == ChapterInfoData.CPT_EXAM)
+				ViewOnline.Show(this, null, ViewOnline.TabEnum.Exam, 0, onlineLevel.Id);
+			else
+				ViewOnline.Show(this, null, ViewOnline.TabEnum.Level, onlineLevel.Id);
+			onlineLevel = null;
+		}
 		mainView.btnArchive.SetDelegate(go => ComponentConstant.CreateArchiveDialog(null, this, close => ComponentConstant.RemoveDialogArchive()));
 	}
 

@@ -219,7 +219,9 @@ public class OnlineController : MonoBehaviour
 	public void ShowErrorMessage(int error, GameObject parent, UIEventListener.VoidDelegate delRetry, UIEventListener.VoidDelegate delCancel = null)
 	{
 		string msg = (error == ERROR_NETWORK) ? i18n.GetString(613) : string.Format(i18n.GetString(614), error);
-		ComponentConstant.CreateDialog(null, parent, AbstractController.Top, msg, delRetry, delCancel);
+		// Retained: a retry that fails again while the last error's dialog closes (0.2 s) would
+		// otherwise be removed with that dialog, its parent.
+		ComponentConstant.CreateDialog(null, parent, AbstractController.Top, msg, delRetry, delCancel).Retain();
 	}
 
 	/// <summary>

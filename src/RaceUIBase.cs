@@ -124,8 +124,8 @@ public class RaceUIBase : MonoBehaviour
 		{
 			heroTime += heroLapTimes[i];
 			// A time trial stops when the 1-star time runs out: that lap and the later ones stay
-			// unfinished.
-			if (mode == ModeInfoData.RACE_TIME && heroTime > standard[2])
+			// unfinished (a prize match has no time limit).
+			if (mode == ModeInfoData.RACE_TIME && !SceneConstant.isAwardRank && heroTime > standard[2])
 				break;
 			hero.laps[i].time = heroLapTimes[i];
 		}
@@ -140,16 +140,18 @@ public class RaceUIBase : MonoBehaviour
 
 		List<RaceRegister> registers = new List<RaceRegister>();
 		registers.Add(hero);
+		// A prize match is raced against the opponents the server sent, a level against its own.
 		AIInfo[] aiInfos = AIInfoManager.GetAIInfosByLevelId(info.Id);
-		for (int i = 0; i < aiInfos.Length; ++i)
+		List<EntityAwardRankAIInfo> matchAIs = SceneConstant.isAwardRank && AwardRankManager.CurrentAIInfo != null ? AwardRankManager.CurrentAIInfo.aiList : null;
+		for (int i = 0; i < (matchAIs != null ? matchAIs.Count : aiInfos.Length); ++i)
 		{
-			CarInfo carInfo = CarInfoManager.GetCarInfoById(aiInfos[i].CarId);
+			CarInfo carInfo = matchAIs != null ? CarInfoManager.GetCarInfoByGID(matchAIs[i].carId.Value) : CarInfoManager.GetCarInfoById(aiInfos[i].CarId);
 			RaceVehicle vehicle = new RaceVehicle();
 			vehicle.carInfo = carInfo;
 			vehicle.carId = carInfo.Id;
 			vehicle.carGid = carInfo.GID;
 			vehicle.isHero = false;
-			vehicle.namePlayer = aiInfos[i].RoleInfo.Name;
+			vehicle.namePlayer = matchAIs != null ? matchAIs[i].aiName : aiInfos[i].RoleInfo.Name;
 			vehicle.carName = carInfo.CarName;
 			RaceRegister register = new RaceRegister(vehicle, circles);
 			for (int j = 0; j < circles; ++j)

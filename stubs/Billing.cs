@@ -18,7 +18,8 @@ public static class Billing
 	/// <summary>Answers the request at once with AnswerPaid.</summary>
 	public static void Pay(int payWay, int goodsId, int priceCents, Action<bool> onResult)
 	{
-		Debug.Log("Billing: pay way " + payWay + ", goods " + goodsId + ", " + priceCents + " cents -> " + (AnswerPaid ? "paid" : "unpaid"));
+		// The SDK's own payment screen, in a line.
+		Console.WriteLine("[billing] pay way " + payWay + ", goods " + goodsId + ", " + priceCents + " cents: " + (AnswerPaid ? "paid" : "not paid"));
 		onResult(AnswerPaid);
 	}
 }

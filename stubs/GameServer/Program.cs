@@ -11,6 +11,7 @@ using System.Net;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Threading;
 
 namespace GameServer
 {
@@ -55,16 +56,30 @@ namespace GameServer
 
 		public static void Main(string[] args)
 		{
-			HttpListener listener = new HttpListener();
-			listener.Prefixes.Add("http://127.0.0.1:" + Port(args) + "/");
-			listener.Start();
+			HttpListener listener = Start(Port(args));
 			Console.WriteLine("Game server stand-in listening on " + listener.Prefixes.First());
-			while (true)
+			Thread.Sleep(Timeout.Infinite);
+		}
+
+		/// <summary>
+		/// Starts serving on 127.0.0.1:port on a background thread and returns at once (the tests
+		/// start it in their own process).
+		/// </summary>
+		public static HttpListener Start(int port)
+		{
+			HttpListener listener = new HttpListener();
+			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			listener.Start();
+			new Thread(() =>
 			{
-				HttpListenerContext context = listener.GetContext();
-				lock (users)
-					Serve(context);
-			}
+				while (true)
+				{
+					HttpListenerContext context = listener.GetContext();
+					lock (users)
+						Serve(context);
+				}
+			}) { IsBackground = true }.Start();
+			return listener;
 		}
 
 		private static int Port(string[] args)

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine: builds prefabs (Resources/<path>.json) and levels
 // (Scenes/<name>.json) from plain descriptions, and clones hierarchies for Instantiate.
 // A description node: { "name", "tag", "active", "components": [type names],
-// "values": { member: value }, "arrays": { field: length }, "children": { name: node } }.
+// "values": { member: value }, "arrays": { array or List field: length }, "children": { name: node } }.
 // As Unity's deserializer does, an empty serialized reference field of a game script is filled
 // on load: with the component of that type on the same object, else with the object below it
 // named after the field (a new child when none is described), carrying that component. Controllers are handed on
@@ -127,6 +127,16 @@ namespace UnityEngine
 				for (int i = 0; i < length; i++)
 					array.SetValue(old != null && i < old.Length && old.GetValue(i) != null ? old.GetValue(i) : Resolve(c.gameObject, f.Name + i, ft.GetElementType(), depth, done), i);
 				f.SetValue(c, array);
+			}
+			else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsReference(ft.GetGenericArguments()[0]))
+			{
+				// Unity serializes a List like an array.
+				IList list = (IList)f.GetValue(c) ?? (IList)Activator.CreateInstance(ft);
+				if (nodes.TryGetValue(c.gameObject, out JsonElement node) && node.TryGetProperty("arrays", out JsonElement arrays)
+					&& arrays.TryGetProperty(f.Name, out JsonElement len))
+					for (int i = list.Count; i < len.GetInt32(); i++)
+						list.Add(Resolve(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth, done));
+				f.SetValue(c, list);
 			}
 			else if (IsReference(ft) && (f.GetValue(c) as Object) == null)
 				f.SetValue(c, Resolve(c.gameObject, f.Name, ft, depth, done));
