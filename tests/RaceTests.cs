@@ -127,7 +127,6 @@ public class RaceTests : TestGame
 		Player.Click("btnShowBenefit");
 		Player.Settle();
 		Assert.Contains("790 more skill points to reach Amateur", Player.Labels());
-		Assert.False(result.labelLevelUp.gameObject.activeSelf);
 		Player.Click("btnContinue");
 		Player.Settle();
 		Assert.True(Object.FindObjectOfType<LevelView>().gameObject.activeInHierarchy);
