@@ -90,10 +90,7 @@ public class AwardRankController : AbstractController
 	/// <summary>Too few coins for the entry fee: offers the coin pack that covers the shortfall.</summary>
 	public void BuyMatchCoin()
 	{
-		int cost = AwardRankManager.CurrentEntity.costValue.Value;
-		ShopInfo suggest = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), cost - GameSettings.CountCoin);
-		ComponentConstant.CreateBuyDialog(null, null, this, i18n.GetString(600), cost, suggest,
-			delegate(GameObject go) { BuyInfoModel.Buy(suggest.BuyInfo, this, OnCoinBought, null, false); }, null);
+		BuyInfoModel.OfferCoins(AwardRankManager.CurrentEntity.costValue.Value, this, OnCoinBought, null);
 	}
 
 	/// <summary>Once the pack is paid, the match start is tried again with the new coins.</summary>

@@ -32,10 +32,7 @@ public class BuyInfoModel
 				return;
 			}
 			// Once the pack is paid, the purchase is tried again with the new coins.
-			ShopInfo suggest = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), lack);
-			ComponentConstant.CreateBuyDialog(null, null, parent, i18n.GetString(600), info.Currency, suggest,
-				delegate(GameObject go) { Buy(suggest.BuyInfo, parent, delegate(string msg) { Buy(info, parent, onSuccess, onFail, flag); }, onFail, flag); },
-				delegate(GameObject go) { Fail(onFail); });
+			OfferCoins(info.Currency, parent, delegate(string msg) { Buy(info, parent, onSuccess, onFail, flag); }, onFail);
 		}
 		else
 		{
@@ -47,6 +44,19 @@ public class BuyInfoModel
 					Fail(onFail);
 			});
 		}
+	}
+
+	/// <summary>
+	/// Too few coins for price: the buy-coin dialog offers the coin pack that covers the
+	/// shortfall; onPaid runs once that pack is paid, onFail when it is not or the dialog is
+	/// cancelled.
+	/// </summary>
+	public static void OfferCoins(int price, AbstractController parent, Constant.VoidStringDelegate onPaid, UIEventListener.VoidDelegate onFail)
+	{
+		ShopInfo suggest = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), price - GameSettings.CountCoin);
+		ComponentConstant.CreateBuyDialog(null, null, parent, i18n.GetString(600), price, suggest,
+			delegate(GameObject go) { Buy(suggest.BuyInfo, parent, onPaid, onFail, false); },
+			delegate(GameObject go) { Fail(onFail); });
 	}
 
 	private static void Succeed(BuyInfo info, Constant.VoidStringDelegate onSuccess)

@@ -54,7 +54,8 @@ public class RaceRegister
 		get
 		{
 			float time = 0;
-			for (int i = 0; i < FinishedLapCount; ++i)
+			int count = FinishedLapCount;
+			for (int i = 0; i < count; ++i)
 			{
 				time += laps[i].time;
 			}

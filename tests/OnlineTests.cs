@@ -1,43 +1,25 @@
 using System;
 using System.Linq;
-using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Text;
 using System.Text.Json;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The online rankings against the game-server stand-in, started once in this process on a free
-/// port; each test points the game at it through RACING_SERVER_URL. The server keeps what every
+/// The online rankings against the game-server stand-in (TestServer); each test points the game
+/// at it through RACING_SERVER_URL. The server keeps what every
 /// test uploaded, so a test that needs a known ranking places its rivals in its own score range.
 /// </summary>
 public class OnlineTests : TestGame
 {
 	private const string HILI = "[FFFF00]";
-	private static readonly string Server = StartServer();
+	private static readonly string Server = TestServer.Url;
 	private static readonly HttpClient http = new HttpClient(new HttpClientHandler { UseProxy = false });
 
 	public OnlineTests()
 	{
-		Environment.SetEnvironmentVariable("RACING_SERVER_URL", Server);
-	}
-
-	private static int FreePort()
-	{
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		return port;
-	}
-
-	private static string StartServer()
-	{
-		int port = FreePort();
-		GameServer.Server.Start(port);
-		return "http://127.0.0.1:" + port + "/";
+		TestServer.Use();
 	}
 
 	/// <summary>Another player's profile, uploaded as a new user.</summary>
@@ -180,12 +162,12 @@ public class OnlineTests : TestGame
 		Assert.Contains("The game server answered with error 404. Try again?", Player.Labels());
 		Assert.Null(Player.Button("btnChangeName"));
 
-		Environment.SetEnvironmentVariable("RACING_SERVER_URL", "http://127.0.0.1:" + FreePort() + "/");
+		Environment.SetEnvironmentVariable("RACING_SERVER_URL", "http://127.0.0.1:" + TestServer.FreePort() + "/");
 		Player.Click("btnConfirm");
 		Player.Settle();
 		Assert.Contains("Cannot reach the game server. Try again?", Player.Labels());
 
-		Environment.SetEnvironmentVariable("RACING_SERVER_URL", Server);
+		TestServer.Use();
 		Player.Click("btnConfirm");
 		Player.Settle();
 		Assert.DoesNotContain(Player.Labels(), l => l.EndsWith("Try again?"));

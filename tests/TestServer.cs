@@ -7,12 +7,19 @@ public static class TestServer
 {
 	public static readonly string Url = Start();
 
-	private static string Start()
+	/// <summary>A port nothing listens on now.</summary>
+	public static int FreePort()
 	{
 		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
 		probe.Start();
 		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
 		probe.Stop();
+		return port;
+	}
+
+	private static string Start()
+	{
+		int port = FreePort();
 		GameServer.Server.Start(port);
 		return "http://127.0.0.1:" + port + "/";
 	}

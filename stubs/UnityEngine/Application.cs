@@ -45,10 +45,9 @@ namespace UnityEngine
 		/// <summary>Every loaded component of the type; the array's runtime type is type[].</summary>
 		public static Object[] FindObjectsOfTypeAll(Type type)
 		{
-			List<GameObject> all = PlayerLoop.AllObjects();
-			foreach (GameObject asset in Loader.assets.Values)
-				all.AddRange(asset.GetComponentsInChildren<Component>(true).Select(c => c.gameObject));
-			Component[] found = all.Distinct().SelectMany(g => g.components).Where(c => type.IsInstanceOfType(c)).ToArray();
+			Component[] found = PlayerLoop.AllObjects().SelectMany(g => g.components)
+				.Concat(Loader.assets.Values.SelectMany(asset => asset.GetComponentsInChildren<Component>(true)))
+				.Where(type.IsInstanceOfType).ToArray();
 			Array result = Array.CreateInstance(type, found.Length);
 			Array.Copy(found, result, found.Length);
 			return (Object[])result;

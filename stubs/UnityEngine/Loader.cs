@@ -119,10 +119,7 @@ namespace UnityEngine
 			if (ft.IsArray && IsReference(ft.GetElementType()))
 			{
 				Array old = (Array)f.GetValue(c);
-				int length = old?.Length ?? 0;
-				if (nodes.TryGetValue(c.gameObject, out JsonElement node) && node.TryGetProperty("arrays", out JsonElement arrays)
-					&& arrays.TryGetProperty(f.Name, out JsonElement len))
-					length = len.GetInt32();
+				int length = DescribedLength(c, f, old?.Length ?? 0);
 				Array array = Array.CreateInstance(ft.GetElementType(), length);
 				for (int i = 0; i < length; i++)
 					array.SetValue(old != null && i < old.Length && old.GetValue(i) != null ? old.GetValue(i) : Resolve(c.gameObject, f.Name + i, ft.GetElementType(), depth, done), i);
@@ -132,14 +129,21 @@ namespace UnityEngine
 			{
 				// Unity serializes a List like an array.
 				IList list = (IList)f.GetValue(c) ?? (IList)Activator.CreateInstance(ft);
-				if (nodes.TryGetValue(c.gameObject, out JsonElement node) && node.TryGetProperty("arrays", out JsonElement arrays)
-					&& arrays.TryGetProperty(f.Name, out JsonElement len))
-					for (int i = list.Count; i < len.GetInt32(); i++)
-						list.Add(Resolve(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth, done));
+				for (int i = list.Count; i < DescribedLength(c, f, list.Count); i++)
+					list.Add(Resolve(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth, done));
 				f.SetValue(c, list);
 			}
 			else if (IsReference(ft) && (f.GetValue(c) as Object) == null)
 				f.SetValue(c, Resolve(c.gameObject, f.Name, ft, depth, done));
+		}
+
+		/// <summary>The length the description gives an array or List field, else length.</summary>
+		private static int DescribedLength(Component c, FieldInfo f, int length)
+		{
+			if (nodes.TryGetValue(c.gameObject, out JsonElement node) && node.TryGetProperty("arrays", out JsonElement arrays)
+				&& arrays.TryGetProperty(f.Name, out JsonElement len))
+				return len.GetInt32();
+			return length;
 		}
 
 		private static bool IsReference(Type t)

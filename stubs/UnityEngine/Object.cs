@@ -146,7 +146,7 @@ namespace UnityEngine
 			if (value)
 				PlayerLoop.Awaken(this);
 			else
-				PlayerLoop.StopCoroutinesIn(this);
+				PlayerLoop.StopInactiveCoroutines();
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }

@@ -82,12 +82,8 @@ namespace UnityEngine
 				ready.mDone = true;
 			}
 			StartNew();
-			foreach (MonoBehaviour mb in Behaviours())
-				if (mb.started && mb.isActiveAndEnabled && !mb.destroyed)
-					Call(mb, "FixedUpdate");
-			foreach (MonoBehaviour mb in Behaviours())
-				if (mb.started && mb.isActiveAndEnabled && !mb.destroyed)
-					Call(mb, "Update");
+			Broadcast("FixedUpdate");
+			Broadcast("Update");
 			foreach (Pending p in invokes.Where(p => p.time <= Time.time).ToList())
 			{
 				invokes.Remove(p);
@@ -95,9 +91,7 @@ namespace UnityEngine
 					Call(p.owner, p.method);
 			}
 			ResumeCoroutines(false);
-			foreach (MonoBehaviour mb in Behaviours())
-				if (mb.started && mb.isActiveAndEnabled && !mb.destroyed)
-					Call(mb, "LateUpdate");
+			Broadcast("LateUpdate");
 			ResumeCoroutines(true);
 			foreach (Object o in toDestroy.ToList())
 			{
@@ -108,6 +102,14 @@ namespace UnityEngine
 				l.mProgress = Math.Min(0.9f, l.mProgress + 0.15f);
 			Input.EndFrame();
 			Time.frameCount++;
+		}
+
+		/// <summary>The message to every started, enabled, active script, in hierarchy order.</summary>
+		private static void Broadcast(string message)
+		{
+			foreach (MonoBehaviour mb in Behaviours())
+				if (mb.started && mb.isActiveAndEnabled && !mb.destroyed)
+					Call(mb, message);
 		}
 
 		/// <summary>Start runs once, before the first Update of an awake, enabled, active script.</summary>
@@ -241,7 +243,8 @@ namespace UnityEngine
 			coroutines.RemoveAll(c => c.done);
 		}
 
-		internal static void StopCoroutinesIn(GameObject go)
+		/// <summary>A deactivated object's coroutines stop, as in Unity.</summary>
+		internal static void StopInactiveCoroutines()
 		{
 			foreach (Coroutine c in coroutines)
 				if (!c.owner.gameObject.activeInHierarchy)
