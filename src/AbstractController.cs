@@ -60,7 +60,7 @@ public abstract class AbstractController : MonoBehaviour
 	}
 
 	/// <summary>Blocks the level select's input behind a dialog (when the level select is
-	/// showing), until EnableLevelView or the dialog's removal.</summary>
+	/// showing), until the dialog calls EnableLevelView.</summary>
 	public void DisableLevelView()
 	{
 		LevelController levelController = FindObjectOfType<LevelController>();

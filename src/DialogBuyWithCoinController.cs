@@ -23,6 +23,7 @@ public class DialogBuyWithCoinController : AbstractController {
 			dialogCommonView.delConfirmAdditional(button);
 		}
 		
+		this.EnableLevelView();
 		Close();
 	}
 	
@@ -33,6 +34,7 @@ public class DialogBuyWithCoinController : AbstractController {
 			dialogCommonView.delCancelAdditional(button);
 		}
 		
+		this.EnableLevelView();
 		Close();
 	}
 	

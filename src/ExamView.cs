@@ -130,9 +130,9 @@ public class ExamView : AbstractView
     }
 
     /// <summary>
-    /// Keeps pages wrapping around: a page half the page count or more away from the current one is
-    /// moved a full strip length to the other side. With 6 pages, a page 3 widths to the left of
-    /// the current page moves 6 widths right.
+    /// Keeps pages wrapping around: a page more than half the page count away from the current one
+    /// is moved a full strip length to the other side. With 9 pages, a page 5 widths to the left of
+    /// the current page moves 9 widths right.
     /// </summary>
     private void UpdateTransform()
     {
@@ -143,10 +143,10 @@ public class ExamView : AbstractView
             float itemPosXCurrent = itemExamList[i].transform.localPosition.x;
             // Distance in whole pages, truncated toward zero.
             int viewMoveDistance = (int)((viewScrollPosXCurrent - itemPosXCurrent) / (1920 * Constant.ratioWidth));
-            if (viewMoveDistance >= LevelInfoManager.GetExamChapter().LevelInfos.Count / 2) {
+            if (viewMoveDistance > LevelInfoManager.GetExamChapter().LevelInfos.Count / 2) {
                 itemExamList[i].transform.localPosition += new Vector3(1920 * LevelInfoManager.GetExamChapter().LevelInfos.Count * Constant.ratioWidth, 0, 0);
                 Debug.Log("Update tranform moved : " + i);
-            } else if (viewMoveDistance <= -LevelInfoManager.GetExamChapter().LevelInfos.Count / 2) {
+            } else if (viewMoveDistance < -LevelInfoManager.GetExamChapter().LevelInfos.Count / 2) {
                 itemExamList[i].transform.localPosition -= new Vector3(1920 * LevelInfoManager.GetExamChapter().LevelInfos.Count * Constant.ratioWidth, 0, 0);
                 Debug.Log("Update tranform moved : " + i);
             }

@@ -137,13 +137,14 @@ public class ItemChapterWidget : AbstractWidget
 
     private void GotoExamView(GameObject btn)
     {
-        // Index is clamped to the last exam level; the stored exam page is one below it, so index
-        // 0 stores -1.
-        if (index >= LevelInfoManager.GetExamChapter().LevelInfos.Count)
+        // The page's index is clamped to the last exam level; the stored exam page is one below
+        // it, so index 0 stores -1.
+        int examIndex = index;
+        if (examIndex >= LevelInfoManager.GetExamChapter().LevelInfos.Count)
         {
-            index = LevelInfoManager.GetExamChapter().LevelInfos.Count - 1;
+            examIndex = LevelInfoManager.GetExamChapter().LevelInfos.Count - 1;
         }
-        GameSettings.IndexExamPage = index - 1;
+        GameSettings.IndexExamPage = examIndex - 1;
         SceneConstant.ShowCommonScene(2);
     }
 

@@ -37,11 +37,6 @@ public class LevelController : AbstractController
 	public override void Update()
 	{
 		base.Update();
-		// A dialog removed without EnableLevelView (the buy-coin dialog) no longer blocks.
-		if (mBlockers.RemoveAll(b => b == null) > 0 && mBlockers.Count == 0)
-		{
-			commonController.EnableView();
-		}
 		if (levelView.IsMoveable)
 		{
 			CheckSwipe();

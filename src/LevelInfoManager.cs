@@ -48,14 +48,15 @@ public class LevelInfoManager
 	}
 	
 	/// <summary>
-	/// Chapters 0 to 8. Selected by id, since ChapterInfo.ChapterType is never stored.
+	/// The normal chapters (0 to 8), without the exam chapter.
 	/// </summary>
 	public static List<ChapterInfo> GetGameChapters()
 	{
 		List<ChapterInfo> list = new List<ChapterInfo>();
-		for (int i=0; i<ChapterInfoData.CPT_EXAM; ++i)
+		for (int i=0; i<ChapterInfoData.datas.Length; ++i)
 		{
-			list.Add(ChapterInfoData.datas[i]);
+			if (ChapterInfoData.datas[i].ChapterType == ChapterInfoData.CPT_TYPE_NORMAL)
+				list.Add(ChapterInfoData.datas[i]);
 		}
 		return list;
 	}

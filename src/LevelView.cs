@@ -182,8 +182,8 @@ public class LevelView : AbstractView
 	}
 
 	/// <summary>
-	/// Keeps the loop seamless: any page half the chapter count or more away from the current page
-	/// is moved one full cycle to the other side.
+	/// Keeps the loop seamless: any page more than half the chapter count away from the current
+	/// page is moved one full cycle to the other side.
 	/// </summary>
 	private void UpdateTransform()
 	{
@@ -193,12 +193,12 @@ public class LevelView : AbstractView
 			int indexCurrent = GameSettings.IndexLevelPage;
 			float distanceTemp = itemChapterList[i].transform.localPosition.x;
 			// Signed page distance, truncated toward zero; with 9 chapters, Count/2 is 4, so pages
-			// 4 or more away wrap.
+			// more than 4 away wrap.
 			int num = (int)((distance - distanceTemp) / (1920 * Constant.ratioWidth));
-			if(num >= LevelInfoManager.GetGameChapters().Count/2)
+			if(num > LevelInfoManager.GetGameChapters().Count/2)
 			{
 				itemChapterList[i].transform.localPosition += new Vector3(1920 * LevelInfoManager.GetGameChapters().Count * Constant.ratioWidth,0,0);
-			}else if(num <= -LevelInfoManager.GetGameChapters().Count/2)
+			}else if(num < -LevelInfoManager.GetGameChapters().Count/2)
 			{
 				itemChapterList[i].transform.localPosition -= new Vector3(1920 * LevelInfoManager.GetGameChapters().Count * Constant.ratioWidth,0,0);
 			}

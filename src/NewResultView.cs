@@ -923,9 +923,9 @@ public class NewResultView : AbstractView
                 panelStar.SetActive(true);
                 imgPass.gameObject.SetActive(false);
 
-                // The stars of this run replace the stored value, so a later run with fewer stars
-                // lowers it.
-                info1.UnlockStars = star;
+                // The stored stars keep the best run: a later run with fewer stars leaves them.
+                if (star > info1.UnlockStars)
+                    info1.UnlockStars = star;
 
                 starsCount = star;
                 labelBenefitTitle[0].text = i18n.GetString(131);

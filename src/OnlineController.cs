@@ -159,7 +159,7 @@ public class OnlineController : MonoBehaviour
 		EntityAwardRankItem run = new EntityAwardRankItem();
 		run.carId = CarInfoManager.GetCurrentCarInfo().GID;
 		run.crashCount = crashCount;
-		run.matchTime = (int)Math.Round(time * 100);
+		run.matchTime = (int)Math.Round(time * 100, MidpointRounding.AwayFromZero);
 		run.n2oCount = n2oCount;
 		run.skillPoint = ArchiveInfoManager.SkillPoint;
 		run.userIcon = GameSettings.AvatarIndex;
@@ -178,7 +178,7 @@ public class OnlineController : MonoBehaviour
 		EntityAwardRankItem run = new EntityAwardRankItem();
 		run.carId = EntityAwardRank.GetUserCarGid(matchId);
 		run.crashCount = EntityAwardRank.GetUserCrashCount(matchId);
-		run.matchTime = (int)Math.Round(EntityAwardRank.GetUserRecode(matchId) * 100);
+		run.matchTime = (int)Math.Round(EntityAwardRank.GetUserRecode(matchId) * 100, MidpointRounding.AwayFromZero);
 		run.n2oCount = EntityAwardRank.GetUserN2oCount(matchId);
 		run.userIcon = GameSettings.AvatarIndex;
 		run.userName = GameSettings.HeroName;

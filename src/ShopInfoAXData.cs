@@ -142,7 +142,7 @@ public class ShopInfoAXData {
 		// [31][道具][固定][進化氧氣]: 1800進化氧氣.
 		new ShopInfo(  5, 40006,  439, "SHOP_N2O" , "All", 1, 0,   1800, 6.0f, 3,   150,        null, null, null, null,  440, null,     441, 442),
 		// [3][車輛][購買][永久]: 雪佛蘭 Camaro.
-		new ShopInfo(  6, 40007,  443, "SHOP_CAR" , "All", 0, 1,      0, null, 1,     0,        null, null, null, null,  444, null,     445, 446),
+		new ShopInfo(  6, 40007,  443, "SHOP_CAR" , "All", 0, 1,      0, null, 2,     0,        null, null, null, null,  444, null,     445, 446),
 		// [4][車輛][購買][永久]: 特斯拉 Roadster.
 		new ShopInfo(  7, 40008,  443, "SHOP_CAR" , "All", 0, 1,  28000, null, 2,      1,        null, null, null, null,  444, null,     445, 446),
 		// [5][車輛][購買][永久]: 保時捷 911 GT3.

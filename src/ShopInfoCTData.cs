@@ -140,7 +140,7 @@ public class ShopInfoCTData
         #endregion N2O
 
         #region 自動車
-        new ShopInfo(6, 40007, 443, "SHOP_CAR", "All", 0, 1, 0, null, 1, 0, null, null, null, null, 444, null, 445, 446),
+        new ShopInfo(6, 40007, 443, "SHOP_CAR", "All", 0, 1, 0, null, 2, 0, null, null, null, null, 444, null, 445, 446),
         new ShopInfo(7, 40008, 443, "SHOP_CAR", "All", 0, 1, 28000, null, 2, 1, null, null, null, null, 444, null, 445, 446),
         new ShopInfo(8, 40009, 443, "SHOP_CAR", "All", 0, 0, 800, null, 2, 2, null, null, null, null, 444, null, 445, 446),
         new ShopInfo(9, 40010, 443, "SHOP_CAR", "All", 0, 1, 170000, null, 2, 3, null, null, null, null, 444, null, 445, 446),

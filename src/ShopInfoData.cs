@@ -137,7 +137,7 @@ public class ShopInfoData {
         new ShopInfo(GOOD_N2O_1, 40004, 439, "SHOP_N2O", "All", 1, 0, 200, null, 3, 10, null, null, null, null, 440, null, 441, 442),
         new ShopInfo(GOOD_N2O_2, 40005, 439, "SHOP_N2O", "All", 1, 0, 800, 8.0f, 3, 50, null, null, null, null, 440, null, 441, 442),
         new ShopInfo(GOOD_N2O_3, 40006, 439, "SHOP_N2O", "All", 1, 0, 1800, 6.0f, 3, 150, null, null, null, null, 440, null, 441, 442),
-        new ShopInfo(GOOD_CAMARO, 40007, 443, "SHOP_CAR", "All", 0, 1, 0, null, 1, 0, null, null, null, null, 444, null, 445, 446),            // CAMARO
+        new ShopInfo(GOOD_CAMARO, 40007, 443, "SHOP_CAR", "All", 0, 1, 0, null, 2, 0, null, null, null, null, 444, null, 445, 446),            // CAMARO
         new ShopInfo(GOOD_TESLA, 40008, 443, "SHOP_CAR", "All", 0, 1, 28000, null, 2, 1, null, null, null, null, 444, null, 445, 446),         // TESLA
         new ShopInfo(GOOD_PSCH911, 40009, 443, "SHOP_CAR", "All", 0, 0, 800, null, 2, 2, null, null, null, null, 444, null, 445, 446),         // PSCH911
         new ShopInfo(GOOD_AUDIR8, 40010, 443, "SHOP_CAR", "All", 0, 1, 170000, null, 2, 3, null, null, null, null, 444, null, 445, 446),       // AUDIR8

@@ -111,7 +111,7 @@ public class ShopInfoIOSData {
         datas[5] = new ShopInfo(5, 40006, 439, "SHOP_N2O", "All", 1, 0, 1800, 6, 3, 150, null, null, null, null, 440, null, 441, 442);
         // The third through fifth arguments are shared by every car row, as are the last four ids.
         // Only the second id, the two flags, the price and the eleventh argument vary per car.
-        datas[6] = new ShopInfo(6, 40007, 443, "SHOP_CAR", "All", 0, 1, 0, null, 1, 0, null, null, null, null, 444, null, 445, 446);
+        datas[6] = new ShopInfo(6, 40007, 443, "SHOP_CAR", "All", 0, 1, 0, null, 2, 0, null, null, null, null, 444, null, 445, 446);
         datas[7] = new ShopInfo(7, 40008, 443, "SHOP_CAR", "All", 0, 1, 28000, null, 2, 1, null, null, null, null, 444, null, 445, 446);
         datas[8] = new ShopInfo(8, 40009, 443, "SHOP_CAR", "All", 0, 0, 800, null, 2, 2, null, null, null, null, 444, null, 445, 446);
         datas[9] = new ShopInfo(9, 40010, 443, "SHOP_CAR", "All", 0, 1, 128000, null, 2, 3, null, null, null, null, 444, null, 445, 446);

@@ -551,7 +551,7 @@ public class ShopInfoMIData
             price:1,
             getCost:0,
             timeSale:null
-            ,timeSaleType:1
+            ,timeSaleType:2
             ,month:0
             ,payCoinA:null
             ,payCoinB:null

@@ -281,7 +281,7 @@ public class ShopInfoMMData
             1,
             0,
             null,
-            1,
+            2,
             0,
             null,
             null,

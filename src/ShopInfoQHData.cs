@@ -207,7 +207,7 @@ public class ShopInfoQHData
 		// The first car entry and the first entry of several later categories (try-car, upgrade,
 		// paint, chapter) have a price argument of 0. The exam chapter at index 62 and the free
 		// ticket at index 72 are also 0.
-		array[6] = new ShopInfo(6, 40007, 443, "SHOP_CAR", "All", 0, 1, 0, null, 1, 0, null, null, null, null, 444, null, 445, 446);
+		array[6] = new ShopInfo(6, 40007, 443, "SHOP_CAR", "All", 0, 1, 0, null, 2, 0, null, null, null, null, 444, null, 445, 446);
 		array[7] = new ShopInfo(7, 40008, 443, "SHOP_CAR", "All", 0, 1, 28000, null, 2, 1, null, null, null, null, 444, null, 445, 446);
 		array[8] = new ShopInfo(8, 40009, 443, "SHOP_CAR", "All", 0, 0, 800, null, 2, 2, null, null, null, null, 444, null, 445, 446);
 		array[9] = new ShopInfo(9, 40010, 443, "SHOP_CAR", "All", 0, 1, 170000, null, 2, 3, null, null, null, null, 444, null, 445, 446);

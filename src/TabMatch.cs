@@ -63,9 +63,9 @@ public class TabMatch :TabContent
         }
         recordSelf.carId = EntityAwardRank.GetUserCarGid (AwardRankManager.CurrentEntity.matchId.Value);
         recordSelf.crashCount = EntityAwardRank.GetUserCrashCount (AwardRankManager.CurrentEntity.matchId.Value);
-        // The stored time is rounded to two decimals and scaled to hundredths, e.g. 12.345 becomes
-        // 12.35 and then 1235.
-        recordSelf.matchTime = (int)(System.Math.Round (EntityAwardRank.GetUserRecode (AwardRankManager.CurrentEntity.matchId.Value), 2) * 100);
+        // The stored time is scaled to hundredths and rounded half away from zero, e.g. 12.345
+        // becomes 1235.
+        recordSelf.matchTime = (int)System.Math.Round (EntityAwardRank.GetUserRecode (AwardRankManager.CurrentEntity.matchId.Value) * 100, System.MidpointRounding.AwayFromZero);
         recordSelf.n2oCount = EntityAwardRank.GetUserN2oCount (AwardRankManager.CurrentEntity.matchId.Value);
         // The player's own row has no replay attached, so file and size are reset on each rebuild.
         recordSelf.replayFile = null;

@@ -42,8 +42,6 @@ public class TabRecord :TabContent
 	{
         labelNewGame.text = i18n.GetString (308);
         labelBetterGame.text = i18n.GetString (307);
-        // Ids from 54 up are exams, so the tip text differs from that of normal levels.
-        labelNewGameTip.text = i18n.GetString(localLevelID >= 54 ? 310 : 309);
         
         labelChangeName.text = i18n.GetString(269);
         
@@ -203,6 +201,9 @@ public class TabRecord :TabContent
 			btnLevels[0].text = FormatLevelName(localLevelID == 0 ? 53 : localLevelID-1, 298);
 			btnLevels[2].text = FormatLevelName(localLevelID == 53 ? 0 : localLevelID+1, 299);
 		}
+		
+		// Ids from 54 up are exams, so the tip text differs from that of normal levels.
+		labelNewGameTip.text = i18n.GetString(localLevelID >= 54 ? 310 : 309);
 		
 		if (labelCar != null)
 		  labelCar.text = CarInfoManager.GetCarInfoById(FindCarID(localLevelID)).CarName;

@@ -28,8 +28,8 @@ public class TabSkill : TabContent
 	}
 	
 	/// <summary>
-	/// Built once and cached; only name and icon are refreshed later, so counts such as coins and
-	/// cars stay as they were on first build.
+	/// Built once and cached until InvalidateData, which has it built again from the current
+	/// values.
 	/// </summary>
 	public EntityUserInfo GetSelfInfo()
 	{
@@ -59,11 +59,7 @@ public class TabSkill : TabContent
 	}
 	public override void InvalidateData()
 	{
-		if (userInfo != null)
-		{
-			userInfo.name = GameSettings.HeroName;
-			userInfo.icon = GameSettings.AvatarIndex;
-		}
+		userInfo = null;
 		base.InvalidateData ();
 	}
 	protected override void AfterRequestCallback(int error)

@@ -49,6 +49,9 @@ public class BuyingTests : TestGame
 		Assert.Equal(0, GameSettings.CountCoin);
 		Assert.False(car.IsLocked);
 		Assert.Equal(string.Format(i18n.GetString(598), car.CarName), success);
+		// The first car, free, is a car in every pay way's table, as the others are.
+		foreach (ShopInfo[] table in new[] { ShopInfoData.datas, ShopInfoIOSData.datas, ShopInfoAXData.datas, ShopInfoCTData.datas, ShopInfoMIData.datas, ShopInfoMMData.datas, ShopInfoQHData.datas })
+			Assert.Equal(BuyInfoModel.ITEM_CAR, table[ShopInfoData.GOOD_CAMARO].BuyInfo.TypeItem);
 
 		// An exam ticket admits to its exam.
 		BuyInfo ticket = ShopInfoData.datas[ShopInfoData.GOOD_TKT_RANK3].BuyInfo;
@@ -104,6 +107,9 @@ public class BuyingTests : TestGame
 		Assert.False(car.IsLocked);
 		Assert.Equal(pack.GoodAmountOrId - lack, GameSettings.CountCoin);
 		Assert.Equal(string.Format(i18n.GetString(598), car.CarName), success);
+		// The first car, free, is a car in every pay way's table, as the others are.
+		foreach (ShopInfo[] table in new[] { ShopInfoData.datas, ShopInfoIOSData.datas, ShopInfoAXData.datas, ShopInfoCTData.datas, ShopInfoMIData.datas, ShopInfoMMData.datas, ShopInfoQHData.datas })
+			Assert.Equal(BuyInfoModel.ITEM_CAR, table[ShopInfoData.GOOD_CAMARO].BuyInfo.TypeItem);
 		Assert.Null(Object.FindObjectOfType<DialogBuyWithCoinView>());
 	}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -11,7 +12,9 @@ public class ExamTests : TestGame
 		Player.Click("btnExam");
 		Player.Settle();
 		Assert.Equal("CommonScene", Application.loadedLevelName);
-		Transform grid = Object.FindObjectOfType<ExamView>().itemGrid.transform;
+		ExamView view = Object.FindObjectOfType<ExamView>();
+		Assert.Same(Object.FindObjectOfType<CommonController>(), view.commonController);
+		Transform grid = view.itemGrid.transform;
 		Assert.Equal(9, grid.childCount);
 		string firstTitle = string.Format(i18n.GetString(156), ArchiveInfoData.datas[1].ArchiveName);
 		Assert.Contains(firstTitle, Player.Labels());
@@ -23,6 +26,9 @@ public class ExamTests : TestGame
 		Player.Click("imgPrev");
 		Player.Settle();
 		Assert.Equal(8, GameSettings.IndexExamPage);
+		// The pages lie side by side, four on each side of the current one.
+		float width = 1920 * Constant.ratioWidth;
+		Assert.Equal(Enumerable.Range(-4, 9), Enumerable.Range(0, 9).Select(i => (int)System.Math.Round((grid.GetChild(i).localPosition.x - grid.GetChild(8).localPosition.x) / width)).OrderBy(d => d));
 		Assert.Contains(string.Format(i18n.GetString(156), ArchiveInfoData.datas[9].ArchiveName), Player.Labels());
 		Player.Click("imgNext");
 		Player.Settle();

@@ -79,6 +79,8 @@ public class OnlineTests : TestGame
 		int row = int.Parse(OwnRow(tab)[0].Substring(HILI.Length)) - 1 - tab.provider.GetPageOffset();
 		Assert.Equal(new[] { "Rita", HILI + "Pia", "Rolf" }, new[] { row - 1, row, row + 1 }.Select(i => Row(tab, i)[2]));
 
+		// Skill points gained since the first request show in the own row once it is redrawn.
+		ArchiveInfoManager.SkillPoint = 7000250;
 		Player.Click("btnChangeName");
 		Player.Settle();
 		Player.Type("inputName", "Pippa");
@@ -87,7 +89,7 @@ public class OnlineTests : TestGame
 		Assert.Equal(uid, OnlineSettings.GetIntProperty(OnlineController.KEY_USERID));
 		Assert.Equal(total, tab.provider.GetRowCount());
 		Assert.Equal(new[] { "Rita", HILI + "Pippa", "Rolf" }, new[] { row - 1, row, row + 1 }.Select(i => Row(tab, i)[2]));
-		Assert.Equal(HILI + "Pippa", OwnRow(tab)[2]);
+		Assert.Equal(new[] { HILI + "Pippa", HILI + "7000250" }, OwnRow(tab).Skip(2));
 	}
 
 	[Fact]

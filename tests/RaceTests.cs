@@ -150,7 +150,7 @@ public class RaceTests : TestGame
 		Assert.False(result.textRecord.gameObject.activeSelf);
 		Assert.Equal(coins + 500, GameSettings.CountCoin);
 		Assert.Equal(950 + 90, ArchiveInfoManager.SkillPoint);
-		Assert.Equal(2, level.UnlockStars);
+		Assert.Equal(3, level.UnlockStars);
 		Assert.Equal(40f, level.RecordTime);
 		Assert.False(ChapterInfoData.datas[1].IsLocked());
 
