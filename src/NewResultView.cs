@@ -1084,9 +1084,10 @@ public class NewResultView : AbstractView
             {
                 GameSettings.AddCountCoin(info1.FirstPassRewardCoin);
                 // The skill point is granted only once per level, and only for chapters at or
-                // above the current rank. IsSkillPointObtainedByPlay lets later screens tell this
-                // apart from points granted by an exam.
-                if (info1.ChapterId >= ArchiveInfoManager.GetCurrentArchivement().Id && info1.IsSkillPointObtained == false)
+                // above the rank held before this race (its star points may already have raised
+                // it). IsSkillPointObtainedByPlay lets later screens tell this apart from points
+                // granted by an exam.
+                if (info1.ChapterId >= currentArchive && info1.IsSkillPointObtained == false)
                 {
                     info1.IsSkillPointObtained = true;
                     info1.IsSkillPointObtainedByPlay = true;

@@ -133,6 +133,23 @@ public class RaceTests : TestGame
 	}
 
 	[Fact]
+	public void FirstWinWhoseStarsPromoteStillPaysTheFirstPassSkillPoints()
+	{
+		StartToMainMenu();
+		LevelInfo level = LevelInfoData.datas[0];
+		level.UnlockStars = 0;
+		level.RecordTime = 0;
+		level.IsSkillPointObtained = false;
+		ArchiveInfoManager.AddSkillPoint(900);
+		Race(0);
+		Finish("40");
+
+		// The 120 star points reach the next rank before the first pass's 60 are counted.
+		Assert.Equal(900 + 120 + 60 + 30, ArchiveInfoManager.SkillPoint);
+		Assert.True(level.IsSkillPointObtainedByPlay);
+	}
+
+	[Fact]
 	public void SlowerSecondWinPaysItsStarsOnlyKeepsTheRecordAndShowsTheRankUp()
 	{
 		StartToMainMenu();
