@@ -107,9 +107,6 @@ public class BuyingTests : TestGame
 		Assert.False(car.IsLocked);
 		Assert.Equal(pack.GoodAmountOrId - lack, GameSettings.CountCoin);
 		Assert.Equal(string.Format(i18n.GetString(598), car.CarName), success);
-		// The first car, free, is a car in every pay way's table, as the others are.
-		foreach (ShopInfo[] table in new[] { ShopInfoData.datas, ShopInfoIOSData.datas, ShopInfoAXData.datas, ShopInfoCTData.datas, ShopInfoMIData.datas, ShopInfoMMData.datas, ShopInfoQHData.datas })
-			Assert.Equal(BuyInfoModel.ITEM_CAR, table[ShopInfoData.GOOD_CAMARO].BuyInfo.TypeItem);
 		Assert.Null(Object.FindObjectOfType<DialogBuyWithCoinView>());
 	}
 

@@ -27,8 +27,7 @@ public class ExamTests : TestGame
 		Player.Settle();
 		Assert.Equal(8, GameSettings.IndexExamPage);
 		// The pages lie side by side, four on each side of the current one.
-		float width = 1920 * Constant.ratioWidth;
-		Assert.Equal(Enumerable.Range(-4, 9), Enumerable.Range(0, 9).Select(i => (int)System.Math.Round((grid.GetChild(i).localPosition.x - grid.GetChild(8).localPosition.x) / width)).OrderBy(d => d));
+		Assert.Equal(Enumerable.Range(-4, 9), PageOffsets(grid, 8));
 		Assert.Contains(string.Format(i18n.GetString(156), ArchiveInfoData.datas[9].ArchiveName), Player.Labels());
 		Player.Click("imgNext");
 		Player.Settle();

@@ -27,9 +27,7 @@ public class LevelSelectTests : TestGame
 		Assert.Contains(Title(8), Player.Labels());
 		Assert.DoesNotContain(Title(0), Player.Labels());
 		// The pages lie side by side, four on each side of the current one.
-		Transform grid = view.itemGrid.transform;
-		float width = 1920 * Constant.ratioWidth;
-		Assert.Equal(Enumerable.Range(-4, 9), Enumerable.Range(0, 9).Select(i => (int)System.Math.Round((grid.GetChild(i).localPosition.x - grid.GetChild(8).localPosition.x) / width)).OrderBy(d => d));
+		Assert.Equal(Enumerable.Range(-4, 9), PageOffsets(view.itemGrid.transform, 8));
 		Player.Click("imgNext");
 		Player.Settle();
 		Assert.Equal(0, GameSettings.IndexLevelPage);

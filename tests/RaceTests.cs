@@ -100,14 +100,21 @@ public class RaceTests : TestGame
 		Assert.Equal("10", hud.labelN2O.text);
 	}
 
-	[Fact]
-	public void FirstWinWithThreeStarsPaysEveryRewardKeepsTheRecordAndUnlocksTheNextLevel()
+	/// <summary>Level 0 with no stars, no record and its skill points not yet given.</summary>
+	private static LevelInfo UnplayedFirstLevel()
 	{
-		StartToMainMenu();
 		LevelInfo level = LevelInfoData.datas[0];
 		level.UnlockStars = 0;
 		level.RecordTime = 0;
 		level.IsSkillPointObtained = false;
+		return level;
+	}
+
+	[Fact]
+	public void FirstWinWithThreeStarsPaysEveryRewardKeepsTheRecordAndUnlocksTheNextLevel()
+	{
+		StartToMainMenu();
+		LevelInfo level = UnplayedFirstLevel();
 		int coins = GameSettings.CountCoin;
 		int unlocked = ChapterInfoData.datas[0].CurrentUnlockLevel;
 		Race(0);
@@ -136,10 +143,7 @@ public class RaceTests : TestGame
 	public void FirstWinWhoseStarsPromoteStillPaysTheFirstPassSkillPoints()
 	{
 		StartToMainMenu();
-		LevelInfo level = LevelInfoData.datas[0];
-		level.UnlockStars = 0;
-		level.RecordTime = 0;
-		level.IsSkillPointObtained = false;
+		LevelInfo level = UnplayedFirstLevel();
 		ArchiveInfoManager.AddSkillPoint(900);
 		Race(0);
 		Finish("40");

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -12,6 +14,13 @@ public abstract class TestGame
 		PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "racing-test-prefs-" + System.Environment.ProcessId + ".json");
 		PlayerPrefs.DeleteAll();
 		PlayerLoop.throwExceptions = true;
+	}
+
+	/// <summary>Each page's place under grid, in page widths from the current page, in order.</summary>
+	protected static IEnumerable<int> PageOffsets(Transform grid, int current)
+	{
+		float width = 1920 * Constant.ratioWidth;
+		return Enumerable.Range(0, grid.childCount).Select(i => (int)System.Math.Round((grid.GetChild(i).localPosition.x - grid.GetChild(current).localPosition.x) / width)).OrderBy(d => d);
 	}
 
 	/// <summary>Starts the game and plays on to the main menu.</summary>
