@@ -125,9 +125,9 @@ public class ArchiveDialogView : AbstractView
 			// The next target comes from entry archiveIndex+1, which exists only below 10. At the
 			// last entry, a dash line replaces the target unless the player already holds level 9,
 			// in which case the single-value format 262 is used.
-			if(archiveIndex + 1 < 10){
+			if(archiveIndex + 1 < ArchiveInfoData._ID_MAX){
 				labelScore.text = string.Format(i18n.GetString(268), ArchiveInfoManager.SkillPoint, ArchiveInfoData.datas[archiveIndex + 1].SkillPoint);
-			}else if(archiveIndex + 1 == 10 && ArchiveInfoManager.GetCurrentArchivement().Id != 9){
+			}else if(archiveIndex + 1 == ArchiveInfoData._ID_MAX && ArchiveInfoManager.GetCurrentArchivement().Id != ArchiveInfoData.RANK_10){
 				labelScore.text = string.Format(i18n.GetString(268), ArchiveInfoManager.SkillPoint, "----------");
 			}else{
 				labelScore.text = string.Format(i18n.GetString(262), ArchiveInfoManager.SkillPoint);
@@ -143,9 +143,9 @@ public class ArchiveDialogView : AbstractView
 			
 			// This follows the same rule as the archive score, using the player's wealth level
 			// instead of the achievement Id.
-			if(wealthIndex + 1 < 10){
+			if(wealthIndex + 1 < WealthLevelData._ID_MAX){
 				labelWealthScoreValue.text = string.Format(i18n.GetString(268), WealthManager.Wealth, WealthLevelData.datas[wealthIndex + 1].wealthBegin);
-			}else if(wealthIndex + 1 == 10 && WealthManager.GetWealthLevel() != 9){
+			}else if(wealthIndex + 1 == WealthLevelData._ID_MAX && WealthManager.GetWealthLevel() != WealthLevelData.FORTUNE_10){
 				labelWealthScoreValue.text = string.Format(i18n.GetString(268), WealthManager.Wealth, "------------");
 			}else{
 				labelWealthScoreValue.text = string.Format(i18n.GetString(262), WealthManager.Wealth);

@@ -31,7 +31,7 @@ public class ArchiveInfo
 	/// Ranks with id 4 and above all share the large icon of the fifth medal; lower ranks use their
 	/// own icon.
 	/// </summary>
-	public string IconLarge										{ get{ return (mId >= 4 ? ArchiveInfoData.datas[4].Icon : Icon); } }
+	public string IconLarge										{ get{ return (mId >= ArchiveInfoData.RANK_5 ? ArchiveInfoData.datas[ArchiveInfoData.RANK_5].Icon : Icon); } }
 	public int SkillPoint										{ get{ return mSkillPoint; } }
 	public bool IsObtainedByExam								{ get{ return bIsObtainedByExam; } }
 	public int N2OAddon											{ get{ return mN2OAddon; } }

@@ -135,7 +135,7 @@ public class AwardRankController : AbstractController
 		SceneConstant.isAwardRank = true;
 		RaceManager.IsNormal = true;
 		awardRankView.Hide(true);
-		SceneConstant.ReplaceScene(this, 3, 1);
+		SceneConstant.ReplaceScene(this, 3, SceneConstant.GARAGE);
 	}
 
 	/// <summary>The race runs on a time-trial level of the match's track.</summary>
@@ -143,7 +143,7 @@ public class AwardRankController : AbstractController
 	{
 		foreach (LevelInfo info in LevelInfoData.datas)
 		{
-			if (info.TrackInfo.Id == entity.trackId.Value && info.RaceType.Id == 1)
+			if (info.TrackInfo.Id == entity.trackId.Value && info.RaceType.Id == ModeInfoData.RACE_TIME)
 			{
 				LevelInfoManager.SetSelectedLevelInfo(info.Id);
 				return;

@@ -118,7 +118,7 @@ public class CarView : AbstractView
 		// Copy the static entry, then reset it to normal (0), so the next open of this view falls
 		// back to normal unless a caller sets it again.
 		entryCurrent = entry;
-		entry = 0;
+		entry = (int)EntryEnum.normal;
 	}
 
 	private void Update()
@@ -195,13 +195,13 @@ public class CarView : AbstractView
 		// Currency type 1 prints the amount as it is, followed by string 9. Any other type goes
 		// through format 481 with the amount divided by 100 in integer division, so 600 shows as 6
 		// and 650 also shows as 6.
-		if(ShopInfoData.datas[52].BuyInfo.TypeCurrency == 1)
+		if(ShopInfoData.datas[ShopInfoData.GOOD_PNT_ALL].BuyInfo.TypeCurrency == TypeInfoData.TYPE_COIN)
 		{
-			btnUnlockAllPaint.SetLabel(string.Format(i18n.GetString(469), ShopInfoData.datas[52].BuyInfo.Currency.ToString(), i18n.GetString(9)));
+			btnUnlockAllPaint.SetLabel(string.Format(i18n.GetString(469), ShopInfoData.datas[ShopInfoData.GOOD_PNT_ALL].BuyInfo.Currency.ToString(), i18n.GetString(9)));
 		}
 		else
 		{
-			btnUnlockAllPaint.SetLabel(string.Format(i18n.GetString(469), string.Format(i18n.GetString(481), (ShopInfoData.datas[52].BuyInfo.Currency / 100).ToString()), string.Empty));
+			btnUnlockAllPaint.SetLabel(string.Format(i18n.GetString(469), string.Format(i18n.GetString(481), (ShopInfoData.datas[ShopInfoData.GOOD_PNT_ALL].BuyInfo.Currency / 100).ToString()), string.Empty));
 		}
 
 		if(PaintInfoManager.IsAllPaintUnlocked())
@@ -238,29 +238,29 @@ public class CarView : AbstractView
 				// cannot leave that car.
 				switch(limitType)
 				{
-				case 0:
+				case LimitInfoData.LMT_FREE:
 					line2 = i18n.GetString(366);
 					break;
 					
-				case 1:
+				case LimitInfoData.LMT_RMD_CAR:
 					line2 = string.Format(i18n.GetString(87), CarInfoManager.GetCarInfoById(CarInfoManager.AwardRankFitCarIndex).CarName);
 					break;
-				case 3:
+				case LimitInfoData.LMT_CAR:
 					line2 = string.Format(i18n.GetString(89), CarInfoManager.GetCarInfoById(CarInfoManager.AwardRankFitCarIndex).CarName);
 					break;
-				case 2:
+				case LimitInfoData.LMT_RMD_LVL:
 					line2 = string.Format(i18n.GetString(86), ClassInfoData.datas[AwardRankManager.CurrentEntity.GetLimitClassId()].ClassTypeName);
 					break;
-				case 4:
+				case LimitInfoData.LMT_LVL:
 					line2 = string.Format(i18n.GetString(88), ClassInfoData.datas[AwardRankManager.CurrentEntity.GetLimitClassId()].ClassTypeName);
 					break;
 				
-				case 5:
+				case LimitInfoData.LMT_CAR_ONLY:
 					line2 = string.Format(i18n.GetString(92), CarInfoManager.GetCarInfoById(CarInfoManager.AwardRankFitCarIndex).CarName);
 					btnNext.gameObject.SetActive(false);
 					btnPrev.gameObject.SetActive(false);
 					break;
-				case 6:
+				case LimitInfoData.LMT_LVL_ONLY:
 					line2 = string.Format(i18n.GetString(91), ClassInfoData.datas[AwardRankManager.CurrentEntity.GetLimitClassId()].ClassTypeName);
 					break;
 				}
@@ -277,7 +277,7 @@ public class CarView : AbstractView
 			
 				// Chapter 9 levels are numbered from the first exam level instead. If that level
 				// has Id 54, Id 57 shows as "L-4".
-				if(LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
+				if(LevelInfoManager.GetSelectedLevelInfo().ChapterId == ChapterInfoData.CPT_EXAM)
 				{
 					line1 = "L-" + (LevelInfoManager.GetSelectedLevelInfo().Id - LevelInfoManager.GetExamChapter().LevelInfos[0].Id + 1) + " " + i18n.GetString(368);
 				}
@@ -286,22 +286,22 @@ public class CarView : AbstractView
 				
 				switch(LevelInfoManager.GetSelectedLevelInfo().LimitType.Id)
 				{
-					case 1:
+					case LimitInfoData.LMT_RMD_CAR:
 					line2 = string.Format(i18n.GetString(87), CarInfoManager.GetCarInfoById(LevelInfoManager.GetSelectedLevelInfo().LimitId).CarName);
 					break;
 					
-					case 3:
+					case LimitInfoData.LMT_CAR:
 					line2 = string.Format(i18n.GetString(89), CarInfoManager.GetCarInfoById(LevelInfoManager.GetSelectedLevelInfo().LimitId).CarName);
 					// Limit type 3 switches the current car to the required one straight away.
 					// Type 4 switches only when the current car's class id is below the limit id.
 					CarInfoManager.ChangeCarById(LevelInfoManager.GetSelectedLevelInfo().LimitId);
 					break;
 					
-					case 2:
+					case LimitInfoData.LMT_RMD_LVL:
 					line2 = string.Format(i18n.GetString(86), ClassInfoData.datas[LevelInfoManager.GetSelectedLevelInfo().LimitId].ClassTypeName);
 					break;
 					
-					case 4:
+					case LimitInfoData.LMT_LVL:
 					line2 = string.Format(i18n.GetString(88), ClassInfoData.datas[LevelInfoManager.GetSelectedLevelInfo().LimitId].ClassTypeName);
 					if(CarInfoManager.GetCurrentCarInfo().ClassType.Id < LevelInfoManager.GetSelectedLevelInfo().LimitId)
 					{
@@ -356,14 +356,14 @@ public class CarView : AbstractView
 		bool isLiimted = false;
 		switch(LevelInfoManager.GetSelectedLevelInfo().LimitType.Id)
 		{
-			case 3:
+			case LimitInfoData.LMT_CAR:
 			if(CarInfoManager.GetCurrentCarInfo().Id != LevelInfoManager.GetSelectedLevelInfo().LimitId)
 			{
 				isLiimted = true;
 			}
 			break;
 			
-			case 4:
+			case LimitInfoData.LMT_LVL:
 			if(CarInfoManager.GetCurrentCarInfo().ClassType.Id < LevelInfoManager.GetSelectedLevelInfo().LimitId)
 			{
 				isLiimted = true;
@@ -391,14 +391,14 @@ public class CarView : AbstractView
 		
 		switch(LevelInfoManager.GetSelectedLevelInfo().LimitType.Id)
 		{
-			case 1:
-			case 3:
+			case LimitInfoData.LMT_RMD_CAR:
+			case LimitInfoData.LMT_CAR:
 			CarInfoManager.ChangeCarById(LevelInfoManager.GetSelectedLevelInfo().LimitId);
 			UpdateCar();
 			break;
 			
-			case 2:
-			case 4:
+			case LimitInfoData.LMT_RMD_LVL:
+			case LimitInfoData.LMT_LVL:
 			ChangeCarClassType(ClassInfoData._ID_MAX - 1 - LevelInfoManager.GetSelectedLevelInfo().LimitId);
 			UpdateCar();
 			break;
@@ -718,7 +718,7 @@ public class CarView : AbstractView
 	/// </summary>
 	private void StartGame(UnityEngine.GameObject btn)
 	{
-		if(LevelInfoManager.GetSelectedLevelInfo() != null	&& LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9 && !LevelInfoManager.IsExamBuyed(LevelInfoManager.GetSelectedLevelInfo().Id))
+		if(LevelInfoManager.GetSelectedLevelInfo() != null	&& LevelInfoManager.GetSelectedLevelInfo().ChapterId == ChapterInfoData.CPT_EXAM && !LevelInfoManager.IsExamBuyed(LevelInfoManager.GetSelectedLevelInfo().Id))
 		{
 			BuyInfoModel.Buy(LevelInfoManager.GetSelectedLevelInfo().TicketInfo.BuyInfo, controller, StartSuccess, null, false);
 		}
@@ -757,7 +757,7 @@ public class CarView : AbstractView
 			btnUnlockCarRMB.SetDelegate(delBuyCar);
 			// PharseType 0 prices are shown through format 481 with integer division by 100, so
 			// 1200 shows as 12. Other types show the raw amount on the coin button.
-			if(info.BuyShopInfo.PharseType.Id == 0)
+			if(info.BuyShopInfo.PharseType.Id == TypeInfoData.TYPE_RMB)
 			{//RMB
 				btnUnlockCarRMB.gameObject.SetActive(true);
 				btnUnlockCarCoin.gameObject.SetActive(false);

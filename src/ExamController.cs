@@ -122,9 +122,9 @@ public class ExamController : AbstractController {
 	protected void ShowCarSelectInvoke()
 	{
 		CarController.entry = 2;
-		CarView.entry = 0;
+		CarView.entry = (int)CarView.EntryEnum.normal;
 		AudioUtil.PlaySoundEffect(examView.soundContinue);
-		SceneConstant.ReplaceScene(this, 2, 1);
+		SceneConstant.ReplaceScene(this, 2, SceneConstant.GARAGE);
 	}
 	
 	public void Init(CommonController controller)

@@ -46,7 +46,7 @@ public class ExamView : AbstractView
     /// <summary>
     /// One page is 1920 design pixels wide, scaled to the screen width.
     /// </summary>
-    private int itemWidth = (int)(1920 * Constant.ratioWidth);
+    private int itemWidth = (int)(ItemExamWidget.WIDTH * Constant.ratioWidth);
 
     private int entryCurrent;
     public static int entry;
@@ -58,7 +58,7 @@ public class ExamView : AbstractView
         // The static entry value is consumed once on wake and reset to 0 so the next opening
         // starts fresh.
         entryCurrent = entry;
-        entry = 0;
+        entry = (int)EntryEnum.unknow;
     }
 
     public void Resume()
@@ -142,12 +142,12 @@ public class ExamView : AbstractView
             int indexPageCurrent = GameSettings.IndexExamPage;
             float itemPosXCurrent = itemExamList[i].transform.localPosition.x;
             // Distance in whole pages, truncated toward zero.
-            int viewMoveDistance = (int)((viewScrollPosXCurrent - itemPosXCurrent) / (1920 * Constant.ratioWidth));
+            int viewMoveDistance = (int)((viewScrollPosXCurrent - itemPosXCurrent) / (ItemExamWidget.WIDTH * Constant.ratioWidth));
             if (viewMoveDistance > LevelInfoManager.GetExamChapter().LevelInfos.Count / 2) {
-                itemExamList[i].transform.localPosition += new Vector3(1920 * LevelInfoManager.GetExamChapter().LevelInfos.Count * Constant.ratioWidth, 0, 0);
+                itemExamList[i].transform.localPosition += new Vector3(ItemExamWidget.WIDTH * LevelInfoManager.GetExamChapter().LevelInfos.Count * Constant.ratioWidth, 0, 0);
                 Debug.Log("Update tranform moved : " + i);
             } else if (viewMoveDistance < -LevelInfoManager.GetExamChapter().LevelInfos.Count / 2) {
-                itemExamList[i].transform.localPosition -= new Vector3(1920 * LevelInfoManager.GetExamChapter().LevelInfos.Count * Constant.ratioWidth, 0, 0);
+                itemExamList[i].transform.localPosition -= new Vector3(ItemExamWidget.WIDTH * LevelInfoManager.GetExamChapter().LevelInfos.Count * Constant.ratioWidth, 0, 0);
                 Debug.Log("Update tranform moved : " + i);
             }
         }
@@ -242,7 +242,7 @@ public class ExamView : AbstractView
 
     public void ShowPanMain()
     {
-        viewScroll.GetComponent<UIPanel>().depth = 0;
+        viewScroll.GetComponent<UIPanel>().depth = DEPTH_VIEW_SCROLL;
         titleBar.GetComponent<DrawerAnimationWidget>().In();
         panMain.GetComponent<SwitchWidget>().Pos = new Vector3(0f, 0f, 0f);
         IsMoveable = true;

@@ -34,7 +34,7 @@ public class ItemPaintWidget : AbstractWidget
 		UIEventListener.Get(gameObject).onClick = Select;
 		btnBuy.SetDelegate(Buy);
 		// Price as on the garage's unlock buttons: RMB in yuan (cents / 100), coins as they are.
-		if (paintInfo.ShopInfo.PharseType.Id == 0)
+		if (paintInfo.ShopInfo.PharseType.Id == TypeInfoData.TYPE_RMB)
 		{
 			btnBuy.SetLabel(string.Format(i18n.GetString(481), paintInfo.ShopInfo.PharseCurrency / 100));
 		}

@@ -122,7 +122,7 @@ public class LevelController : AbstractController
 	{
 		CarController.entry = 1;
 		CarView.entry = (int)CarView.EntryEnum.normal;
-		SceneConstant.ShowCommonScene(1);
+		SceneConstant.ShowCommonScene(SceneConstant.GARAGE);
 	}
 
 	public override void Back(GameObject button)

@@ -65,7 +65,7 @@ public class LevelView : AbstractView
 	/// <summary>
 	/// Width of one chapter page; paging offsets and the wrap-around shift are multiples of it.
 	/// </summary>
-	private int itemWidth = (int)(1920*Constant.ratioWidth);
+	private int itemWidth = (int)(ItemChapterWidget.WIDTH*Constant.ratioWidth);
 
 	#region Private
 	
@@ -194,13 +194,13 @@ public class LevelView : AbstractView
 			float distanceTemp = itemChapterList[i].transform.localPosition.x;
 			// Signed page distance, truncated toward zero; with 9 chapters, Count/2 is 4, so pages
 			// more than 4 away wrap.
-			int num = (int)((distance - distanceTemp) / (1920 * Constant.ratioWidth));
+			int num = (int)((distance - distanceTemp) / (ItemChapterWidget.WIDTH * Constant.ratioWidth));
 			if(num > LevelInfoManager.GetGameChapters().Count/2)
 			{
-				itemChapterList[i].transform.localPosition += new Vector3(1920 * LevelInfoManager.GetGameChapters().Count * Constant.ratioWidth,0,0);
+				itemChapterList[i].transform.localPosition += new Vector3(ItemChapterWidget.WIDTH * LevelInfoManager.GetGameChapters().Count * Constant.ratioWidth,0,0);
 			}else if(num < -LevelInfoManager.GetGameChapters().Count/2)
 			{
-				itemChapterList[i].transform.localPosition -= new Vector3(1920 * LevelInfoManager.GetGameChapters().Count * Constant.ratioWidth,0,0);
+				itemChapterList[i].transform.localPosition -= new Vector3(ItemChapterWidget.WIDTH * LevelInfoManager.GetGameChapters().Count * Constant.ratioWidth,0,0);
 			}
 		}
 	}

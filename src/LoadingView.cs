@@ -174,7 +174,7 @@ public class LoadingView : AbstractView
 
 			// Chapter 9 and above is the exam chapter: shown as "L", numbered from the chapter's
 			// first level, and named by its archive entry.
-			if (levelInfo.ChapterId >= 9)
+			if (levelInfo.ChapterId >= ChapterInfoData.CPT_EXAM)
 			{
 				chapter = "L";
 				// Id equal to the exam chapter's first level gives 1; this number also indexes
@@ -205,7 +205,7 @@ public class LoadingView : AbstractView
 
 
 
-			if (levelInfo.ChapterId >= 9)
+			if (levelInfo.ChapterId >= ChapterInfoData.CPT_EXAM)
 			{
 				panelRegular.SetActive(false);
 				panelExam.SetActive(true);
@@ -255,19 +255,19 @@ public class LoadingView : AbstractView
 
 				// Race type 0 and 2 show placing targets, type 1 shows time targets; type 2 hides
 				// the third row. Other ids leave the labels as set in the prefab.
-				if (levelInfo.RaceType.Id == 0)
+				if (levelInfo.RaceType.Id == ModeInfoData.RACE_RANK)
 				{
 					panelInfoLabelStand1.text = string.Format(i18n.GetString(i18nId.ArchiveTask_1), 1);
 					panelInfoLabelStand2.text = string.Format(i18n.GetString(i18nId.ArchiveTask_1), 2);
 					panelInfoLabelStand3.text = string.Format(i18n.GetString(i18nId.ArchiveTask_1), 3);
 				}
-				if (levelInfo.RaceType.Id == 1)
+				if (levelInfo.RaceType.Id == ModeInfoData.RACE_TIME)
 				{
 					panelInfoLabelStand1.text = Utils.ConvertTime2String(levelInfo.TimeLimitPassStandard[0]);
 					panelInfoLabelStand2.text = Utils.ConvertTime2String(levelInfo.TimeLimitPassStandard[1]);
 					panelInfoLabelStand3.text = Utils.ConvertTime2String(levelInfo.TimeLimitPassStandard[2]);
 				}
-				if (levelInfo.RaceType.Id == 2)
+				if (levelInfo.RaceType.Id == ModeInfoData.RACE_LAP)
 				{
 					panelInfoLabelStand1.text = string.Format(i18n.GetString(i18nId.ArchiveTask_1), 1);
 					panelInfoLabelStand2.text = string.Format(i18n.GetString(i18nId.ArchiveTask_1), 2);

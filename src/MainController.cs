@@ -21,7 +21,7 @@ public class MainController : AbstractController
 		mainView.delSetting = ShowSetting;
 		mainView.delOffline = go => SceneConstant.ShowCommonScene(0);
 		mainView.delExam = go => SceneConstant.ShowCommonScene(2);
-		mainView.delShowGarage = go => { CarView.entry = (int)CarView.EntryEnum.garage; SceneConstant.ShowCommonScene(1); };
+		mainView.delShowGarage = go => { CarView.entry = (int)CarView.EntryEnum.garage; SceneConstant.ShowCommonScene(SceneConstant.GARAGE); };
 		mainView.delOnline = go => ViewOnline.Show(this);
 		mainView.delAwardRank = go => SceneConstant.ShowCommonScene(3);
 	}

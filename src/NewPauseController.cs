@@ -42,8 +42,8 @@ public class NewPauseController : AbstractController
   
   void Quit(GameObject button)
   {
-    // Chapter 9 returns to the garage; every other chapter returns to the main scene.
-    if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9) {
+    // The exam chapter returns to the garage; every other chapter returns to the main scene.
+    if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == ChapterInfoData.CPT_EXAM) {
       SceneConstant.ShowCommonScene(SceneConstant.GARAGE);
     } else{
       SceneConstant.ShowCommonScene(SceneConstant.MAIN);

@@ -47,7 +47,7 @@ public class NewResultController : AbstractController
 
 	void BackToCarView(GameObject button)
 	{
-		SceneConstant.ShowCommonScene(1);
+		SceneConstant.ShowCommonScene(SceneConstant.GARAGE);
 	}
 
 	/// <summary>

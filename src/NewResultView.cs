@@ -523,14 +523,14 @@ public class NewResultView : AbstractView
     private void BackToCarViewForUpgrade(GameObject btn)
     {
         CarView.rmdCarId = -1;
-        CarView.entry = 4;
+        CarView.entry = (int)CarView.EntryEnum.resultFailBetterCar;
         delBackToCarView(null);
     }
 
     private void BackToCarViewForBetterCar(GameObject btn)
     {
         CarView.rmdCarId = betterCarId;
-        CarView.entry = 4;
+        CarView.entry = (int)CarView.EntryEnum.resultFailBetterCar;
         delBackToCarView(null);
     }
 
@@ -589,12 +589,12 @@ public class NewResultView : AbstractView
                     }
                     else
                     {
-                        if (info.RaceType.Id == 2)
+                        if (info.RaceType.Id == ModeInfoData.RACE_LAP)
                         {
                             labelLap2[i].text = i18n.GetString(121);
                         }
 
-                        if (info.RaceType.Id == 1)
+                        if (info.RaceType.Id == ModeInfoData.RACE_TIME)
                         {
                             labelLap2[i].text = i18n.GetString(122);
                         }
@@ -675,13 +675,13 @@ public class NewResultView : AbstractView
             }
             else
             {
-                if (info.RaceType.Id == 2)
+                if (info.RaceType.Id == ModeInfoData.RACE_LAP)
                 {
                     labelTotalTime.text = i18n.GetString(121);
                     labelTotalRecord.gameObject.SetActive(false);
                 }
 
-                if (info.RaceType.Id == 1)
+                if (info.RaceType.Id == ModeInfoData.RACE_TIME)
                 {
                     labelTotalTime.text = i18n.GetString(122);
                     labelTotalRecord.gameObject.SetActive(false);
@@ -702,7 +702,7 @@ public class NewResultView : AbstractView
                         labelPlayerIndex[i].text = "[FFFF00]" + (i + 1) + "[-]";
                         labelPlayerNames[i].text = "[FFFF00]" + registers[i].vehicle.namePlayer + "[-]";
                         labelPlayerCarNames[i].text = "[FFFF00]" + registers[i].vehicle.carName + "[-]";
-                        if (info.RaceType.Id == 2)
+                        if (info.RaceType.Id == ModeInfoData.RACE_LAP)
                         {
                             // In race type 2, only the first two places show a time. Later places
                             // show the type-2 text.
@@ -715,7 +715,7 @@ public class NewResultView : AbstractView
                                 labelTimes[i].text = "[FFFF00]" + Utils.ConvertTime2String(registers[i].totalTime) + "[-]";
                             }
                         }
-                        else if (info.RaceType.Id == 1)
+                        else if (info.RaceType.Id == ModeInfoData.RACE_TIME)
                         {
                             if (registers[i].totalTime < 0)
                             {
@@ -737,7 +737,7 @@ public class NewResultView : AbstractView
                         labelPlayerIndex[i].text = (i + 1) + string.Empty;
                         labelPlayerNames[i].text = registers[i].vehicle.namePlayer;
                         labelPlayerCarNames[i].text = registers[i].vehicle.carName;
-                        if (info.RaceType.Id == 2)
+                        if (info.RaceType.Id == ModeInfoData.RACE_LAP)
                         {
                             if (i > 1)
                             {
@@ -748,7 +748,7 @@ public class NewResultView : AbstractView
                                 labelTimes[i].text = Utils.ConvertTime2String(registers[i].totalTime);
                             }
                         }
-                        else if (info.RaceType.Id == 1)
+                        else if (info.RaceType.Id == ModeInfoData.RACE_TIME)
                         {
                             // In race type 1, an opponent counts as not finished if it missed laps
                             // or went over the last time standard.
@@ -826,7 +826,7 @@ public class NewResultView : AbstractView
                 labelLevelUp.text = string.Empty;
             }
 
-            if (info1.ChapterId == 9)
+            if (info1.ChapterId == ChapterInfoData.CPT_EXAM)
             {
                 btnUpload.SetDelegate(delReturnToLevel);
                 btnRetry.Hide();
@@ -957,7 +957,7 @@ public class NewResultView : AbstractView
         {
             UMengConstant.FailLevel("Level-" + info1.Id);
             UMengConstant.OnEvent("Pass", string.Format("{0}_FailCnt", info1.GID));
-            if (info1.ChapterId == 9)
+            if (info1.ChapterId == ChapterInfoData.CPT_EXAM)
             {
                 panelStar.SetActive(false);
                 imgPass.gameObject.SetActive(true);
@@ -995,7 +995,7 @@ public class NewResultView : AbstractView
                 int carClassId = info1.LimitId;
                 // For limit type 4, a better car is suggested only if the hero's car is not the
                 // last one in its class list. It is assumed to be carId + 1.
-                if (info1.LimitType.Id == 4)
+                if (info1.LimitType.Id == LimitInfoData.LMT_LVL)
                 {
                     List<CarInfo> infos = CarInfoManager.GetCurrentCarClassListInfo(carClassId);
                     if (infos.Count > 0 && infos[infos.Count - 1].Id != hero.vehicle.carId)
@@ -1010,7 +1010,7 @@ public class NewResultView : AbstractView
                         btnUpload.SetDelegate(delRetry);
                     }
                 }
-                else if (info1.LimitType.Id == 3)
+                else if (info1.LimitType.Id == LimitInfoData.LMT_CAR)
                 {
                     labelLoseTop.text = i18n.GetString(149);
                     btnUpload.SetDelegate(delRetry);
@@ -1019,9 +1019,9 @@ public class NewResultView : AbstractView
                 {
                     // Car index 15 is treated as the top car for limit types 0 to 2. Any other car
                     // gets carId + 1 suggested.
-                    if ((info1.LimitType.Id == 1 ||
-                        info1.LimitType.Id == 2 ||
-                        info1.LimitType.Id == 0) &&
+                    if ((info1.LimitType.Id == LimitInfoData.LMT_RMD_CAR ||
+                        info1.LimitType.Id == LimitInfoData.LMT_RMD_LVL ||
+                        info1.LimitType.Id == LimitInfoData.LMT_FREE) &&
                         hero.vehicle.carId != CarInfoData.datas[15].Id)
                     {
                         labelLoseTop.text = string.Format(i18n.GetString(147), CarInfoData.datas[hero.vehicle.carId + 1].CarName);
@@ -1054,12 +1054,12 @@ public class NewResultView : AbstractView
                 }
                 else
                 {
-                    if (info1.RaceType.Id == 2)
+                    if (info1.RaceType.Id == ModeInfoData.RACE_LAP)
                     {
                         labelLap2[i].text = i18n.GetString(121);
                     }
 
-                    if (info1.RaceType.Id == 1)
+                    if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
                     {
                         labelLap2[i].text = i18n.GetString(122);
                     }
@@ -1078,7 +1078,7 @@ public class NewResultView : AbstractView
             widgetLabelTotal.transform.localPosition = widgetLabelLap[RaceManager.levelConfig.circles].transform.localPosition;
         }
 
-        if (isWin && info1.ChapterId != 9)
+        if (isWin && info1.ChapterId != ChapterInfoData.CPT_EXAM)
         {
             if (isFirstPass)
             {
@@ -1173,13 +1173,13 @@ public class NewResultView : AbstractView
         }
         else
         {
-            if (info1.RaceType.Id == 2)
+            if (info1.RaceType.Id == ModeInfoData.RACE_LAP)
             {
                 labelTotalTime.text = i18n.GetString(121);
                 labelTotalRecord.gameObject.SetActive(false);
             }
 
-            if (info1.RaceType.Id == 1)
+            if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
             {
                 labelTotalTime.text = i18n.GetString(122);
                 labelTotalRecord.gameObject.SetActive(false);
@@ -1193,11 +1193,11 @@ public class NewResultView : AbstractView
             info1.RecordTime = totalTime1;
         if (totalTime1 == -1)
         {
-            if (info1.RaceType.Id == 2)
+            if (info1.RaceType.Id == ModeInfoData.RACE_LAP)
             {
                 labelTime.text = i18n.GetString(121);
             }
-            if (info1.RaceType.Id == 1)
+            if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
             {
                 labelTime.text = i18n.GetString(122);
             }
@@ -1208,7 +1208,7 @@ public class NewResultView : AbstractView
              
         }
 
-        if (info1.RaceType.Id == 1)
+        if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
         {
             for (int i = 0; i < labelLapMode.Length; i++)
             {
@@ -1246,7 +1246,7 @@ public class NewResultView : AbstractView
         // already include this race's rewards.
         if (isWin)
         {
-            if (info1.ChapterId == 9)
+            if (info1.ChapterId == ChapterInfoData.CPT_EXAM)
             {
                 // The rank id grew during this call, so the exam promoted the player. The level-up
                 // line and the rank event are shown only then.
@@ -1325,7 +1325,7 @@ public class NewResultView : AbstractView
                     labelPlayerIndex[i].text = "[FFFF00]" + (i + 1) + "[-]";
                     labelPlayerNames[i].text = "[FFFF00]" + registers[i].vehicle.namePlayer + "[-]";
                     labelPlayerCarNames[i].text = "[FFFF00]" + registers[i].vehicle.carName + "[-]";
-                    if (info1.RaceType.Id == 2)
+                    if (info1.RaceType.Id == ModeInfoData.RACE_LAP)
                     {
                         if (i > 1)
                         {
@@ -1336,7 +1336,7 @@ public class NewResultView : AbstractView
                             labelTimes[i].text = "[FFFF00]" + Utils.ConvertTime2String(registers[i].totalTime) + "[-]";
                         }
                     }
-                    else if (info1.RaceType.Id == 1)
+                    else if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
                     {
                         if (registers[i].totalTime < 0)
                         {
@@ -1357,7 +1357,7 @@ public class NewResultView : AbstractView
                     labelPlayerIndex[i].text = (i + 1) + string.Empty;
                     labelPlayerNames[i].text = registers[i].vehicle.namePlayer;
                     labelPlayerCarNames[i].text = registers[i].vehicle.carName;
-                    if (info1.RaceType.Id == 2)
+                    if (info1.RaceType.Id == ModeInfoData.RACE_LAP)
                     {
                         if (i > 1)
                         {
@@ -1368,7 +1368,7 @@ public class NewResultView : AbstractView
                             labelTimes[i].text = Utils.ConvertTime2String(registers[i].totalTime);
                         }
                     }
-                    else if (info1.RaceType.Id == 1)
+                    else if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
                     {
                         if (!registers[i].isFinishedLaps || registers[i].totalTime > info1.TimeLimitPassStandard[2])
                         {

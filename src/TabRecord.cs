@@ -161,7 +161,7 @@ public class TabRecord :TabContent
         LevelInfo levelInfo = LevelInfoManager.GetLevelInfoByLevelId(localLevelID);
         // Chapter 9 holds the exams; an exam not yet bought opens the purchase page at the exam's
         // 0-based index, e.g. id 56 gives page 2.
-        if (levelInfo.ChapterId == 9)
+        if (levelInfo.ChapterId == ChapterInfoData.CPT_EXAM)
         {
             if (!LevelInfoManager.IsExamBuyed(levelInfo.Id))
             {
@@ -183,7 +183,7 @@ public class TabRecord :TabContent
 		// here.
 		CarController.entry = 0;
 		
-		SceneConstant.ShowCommonScene(1);
+		SceneConstant.ShowCommonScene(SceneConstant.GARAGE);
     }
 	
 	private void InitLevelButtons()
@@ -230,7 +230,7 @@ public class TabRecord :TabContent
 		int chapterIndex = (localLevelID/6)-1;
 		if (chapterIndex < 0)
 		{
-			chapterIndex = 8;
+			chapterIndex = ChapterInfoData.CPT_9;
 		}
 		return chapterIndex+1;
 	}
@@ -238,9 +238,9 @@ public class TabRecord :TabContent
 	private int GetChapterRight()
 	{
 		int chapterIndex = (localLevelID/6) + 1;
-		if (chapterIndex > 8)
+		if (chapterIndex > ChapterInfoData.CPT_9)
 		{
-			chapterIndex = 0;
+			chapterIndex = ChapterInfoData.CPT_1;
 		}
 		return chapterIndex+1;
 	}
@@ -268,7 +268,7 @@ public class TabRecord :TabContent
 		if (carId == null)
         {
 			// select default car id
-			if (levelInfo.LimitType.Id == 1)
+			if (levelInfo.LimitType.Id == LimitInfoData.LMT_RMD_CAR)
             {
 				carId = levelInfo.LimitId;
 			}
@@ -356,7 +356,7 @@ public class TabRecord :TabContent
 		int chapterIndex = (localLevelID/6) - 1;
 		if (chapterIndex < 0)
 		{
-			chapterIndex = 8;
+			chapterIndex = ChapterInfoData.CPT_9;
 		}
 		localLevelID = chapterIndex*6;
 		InitLevelButtons();
@@ -366,9 +366,9 @@ public class TabRecord :TabContent
 	public void OnChapterRight()
 	{
 		int chapterIndex = (localLevelID/6) + 1;
-		if (chapterIndex > 8)
+		if (chapterIndex > ChapterInfoData.CPT_9)
 		{
-			chapterIndex = 0;
+			chapterIndex = ChapterInfoData.CPT_1;
 		}
 		localLevelID = chapterIndex*6;
 		InitLevelButtons();

@@ -158,11 +158,11 @@ public class WealthManager
 	
 	public static WealthLevel GetCurrentWealth()
 	{
-		int wealth = GetWealthLevel();
+		int wealthLevel = GetWealthLevel();
 		// Bounds check against the ten levels; an id out of range falls back to the first level.
-		if(wealth >= 0 && wealth < 10)
+		if(wealthLevel >= 0 && wealthLevel < WealthLevelData._ID_MAX)
 		{
-		 	return WealthLevelData.datas[wealth];
+		 	return WealthLevelData.datas[wealthLevel];
 		} 
 		else
 		{
