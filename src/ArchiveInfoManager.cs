@@ -45,7 +45,7 @@ public class ArchiveInfoManager
 	public static void Init()
 	{
 		mSkillPoint = PlayerPrefs.GetString(CURRENT_ARCHIVEMENT_SKILL_POINT, "0");
-		ArchiveInfo archiveInfo = GetCurrentArchivement();
+		GetCurrentArchivement();
 	}
 	
 	/// <summary>

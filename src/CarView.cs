@@ -320,8 +320,6 @@ public class CarView : AbstractView
 		}
 		
 		
-		LevelInfo info = LevelInfoManager.GetSelectedLevelInfo();
-		
 		// For a better-car fail entry, rmdCarId -1 means no car is recommended, so the upgrade
 		// button is highlighted. Any other value switches to that car and shows the buy marker.
 		if(entryCurrent == (int)EntryEnum.normal)
@@ -353,25 +351,25 @@ public class CarView : AbstractView
 	/// </summary>
 	public bool CheckLimit()
 	{
-		bool isLiimted = false;
+		bool isLimited = false;
 		switch(LevelInfoManager.GetSelectedLevelInfo().LimitType.Id)
 		{
 			case LimitInfoData.LMT_CAR:
 			if(CarInfoManager.GetCurrentCarInfo().Id != LevelInfoManager.GetSelectedLevelInfo().LimitId)
 			{
-				isLiimted = true;
+				isLimited = true;
 			}
 			break;
 			
 			case LimitInfoData.LMT_LVL:
 			if(CarInfoManager.GetCurrentCarInfo().ClassType.Id < LevelInfoManager.GetSelectedLevelInfo().LimitId)
 			{
-				isLiimted = true;
+				isLimited = true;
 			}
 			break;
 		}
 		
-		return isLiimted;
+		return isLimited;
 	}
 	
 	/// <summary>

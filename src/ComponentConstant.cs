@@ -73,7 +73,7 @@ public class ComponentConstant : MonoBehaviour {
 		return dialog.GetComponent<DialogCommonController>();
 	}
 	
-	public static InputCommonController CreateInputDialog(CommonController commonController, GameObject parentPanel, AbstractController parent, string title, string hint, string nickName, string relName, string phoneNumber, bool nickCheck, bool nameCheck, bool phoneCheck, bool needUpload, int type, UIEventListener.IntDelegate delConfirm)
+	public static InputCommonController CreateInputDialog(CommonController commonController, GameObject parentPanel, AbstractController parent, string title, string hint, string nickName, string realName, string phoneNumber, bool nickCheck, bool nameCheck, bool phoneCheck, bool needUpload, int type, UIEventListener.IntDelegate delConfirm)
 	{
 		GameObject dialog = (GameObject)(GameObject.Instantiate(Resources.Load("Prefab/Component/InputUserInfoCommon"))); 
 		
@@ -90,7 +90,7 @@ public class ComponentConstant : MonoBehaviour {
 		dialog.transform.localScale = Vector3.one;
 		dialog.transform.localEulerAngles = parentPanel.transform.localEulerAngles;
 		
-		dialog.GetComponent<InputCommonView>().InitDialog(commonController, title, hint, nickName, relName, phoneNumber, nickCheck, nameCheck, phoneCheck, needUpload, type, delConfirm);
+		dialog.GetComponent<InputCommonView>().InitDialog(commonController, title, hint, nickName, realName, phoneNumber, nickCheck, nameCheck, phoneCheck, needUpload, type, delConfirm);
 	
 		if(null!=parent)
 		{

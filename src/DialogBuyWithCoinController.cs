@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class DialogBuyWithCoinController : AbstractController {
 	
-	private DialogBuyWithCoinView dialogCommonView;
+	private DialogBuyWithCoinView dialogView;
 	
 	// Use this for initialization
 	void Awake ()
 	{
-		dialogCommonView = this.GetComponent<DialogBuyWithCoinView>();
-		dialogCommonView.delConfirm = Confirm;
-		dialogCommonView.delCancel = Cancel;
+		dialogView = this.GetComponent<DialogBuyWithCoinView>();
+		dialogView.delConfirm = Confirm;
+		dialogView.delCancel = Cancel;
 		
 		this.DisableLevelView();
 	}
@@ -18,9 +18,9 @@ public class DialogBuyWithCoinController : AbstractController {
 	{
 		// The caller's callback runs first and the dialog then closes, whether or not a callback
 		// was supplied.
-		if(dialogCommonView.delConfirmAdditional != null)
+		if(dialogView.delConfirmAdditional != null)
 		{
-			dialogCommonView.delConfirmAdditional(button);
+			dialogView.delConfirmAdditional(button);
 		}
 		
 		this.EnableLevelView();
@@ -29,9 +29,9 @@ public class DialogBuyWithCoinController : AbstractController {
 	
 	void Cancel(GameObject button)
 	{
-		if(dialogCommonView.delCancelAdditional != null)
+		if(dialogView.delCancelAdditional != null)
 		{
-			dialogCommonView.delCancelAdditional(button);
+			dialogView.delCancelAdditional(button);
 		}
 		
 		this.EnableLevelView();
@@ -42,9 +42,9 @@ public class DialogBuyWithCoinController : AbstractController {
 	{
 		// When scaling is on, Remove is delayed 0.2s so the MoveOut tween can finish; when scaling
 		// is off, Remove runs at once.
-		if(dialogCommonView.ScaleAble)
+		if(dialogView.ScaleAble)
 		{
-			dialogCommonView.MoveOut();
+			dialogView.MoveOut();
 			Invoke("CloseInvoke", 0.2f);
 		}
 		else

@@ -162,8 +162,8 @@ public class ExamController : AbstractController {
     {
         if(instance == null)
         {
-            GameObject controller = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewExam"));
-            instance = controller.GetComponent<ExamController>();
+            GameObject go = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewExam"));
+            instance = go.GetComponent<ExamController>();
 			instance.Init(commonController);
         } else
         {

@@ -136,13 +136,12 @@ public class ExamView : AbstractView
     /// </summary>
     private void UpdateTransform()
     {
-        float viewScrollPosXCurrent = itemExamList[GameSettings.IndexExamPage].transform.localPosition.x;
+        float currentPagePosX = itemExamList[GameSettings.IndexExamPage].transform.localPosition.x;
         for (int i = 0; i < itemExamList.Count; i++)
         {
-            int indexPageCurrent = GameSettings.IndexExamPage;
             float itemPosXCurrent = itemExamList[i].transform.localPosition.x;
             // Distance in whole pages, truncated toward zero.
-            int viewMoveDistance = (int)((viewScrollPosXCurrent - itemPosXCurrent) / (ItemExamWidget.WIDTH * Constant.ratioWidth));
+            int viewMoveDistance = (int)((currentPagePosX - itemPosXCurrent) / (ItemExamWidget.WIDTH * Constant.ratioWidth));
             if (viewMoveDistance > LevelInfoManager.GetExamChapter().LevelInfos.Count / 2) {
                 itemExamList[i].transform.localPosition += new Vector3(ItemExamWidget.WIDTH * LevelInfoManager.GetExamChapter().LevelInfos.Count * Constant.ratioWidth, 0, 0);
                 Debug.Log("Update tranform moved : " + i);

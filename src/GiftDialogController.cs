@@ -34,9 +34,7 @@ public class GiftDialogController : AbstractController {
 		
 		GameSettings.AddCountN2O(gift.GoodAmountOrId2);
 		
-		string hintStr = "";
-
-		hintStr = string.Format(i18n.GetString(gift.HintId), gift.GoodAmountOrId, gift.GoodAmountOrId2);
+		string hintStr = string.Format(i18n.GetString(gift.HintId), gift.GoodAmountOrId, gift.GoodAmountOrId2);
 	
 		// The toast is shown on the parent panel that was stored at init, so it is still visible
 		// after Remove destroys this dialog.

@@ -41,7 +41,6 @@ public class InputCommonController : AbstractController {
 	
 	public void SetDepth(int depth)
 	{
-		UIPanel panel = gameObject.GetComponent<UIPanel>();
-		panel.depth = depth;
+		gameObject.GetComponent<UIPanel>().depth = depth;
 	}
 }

@@ -41,7 +41,7 @@ public class InputCommonView : AbstractView
 	private bool needUpload;
 	private int type;
 	
-	public void InitDialog(CommonController commonController, string title, string hint, string nickName, string relName, string phoneNumber, bool nickCheck, bool nameCheck, bool phoneCheck, bool needUpload, int type, UIEventListener.IntDelegate delConfirm)
+	public void InitDialog(CommonController commonController, string title, string hint, string nickName, string realName, string phoneNumber, bool nickCheck, bool nameCheck, bool phoneCheck, bool needUpload, int type, UIEventListener.IntDelegate delConfirm)
 	{
 		this.commonController = commonController;
 		this.title.text = title;
@@ -51,7 +51,7 @@ public class InputCommonView : AbstractView
 		labelRealName.text = i18n.GetString(605);
 		labelPhoneNumber.text = i18n.GetString(606);
 		inputNickName.text = nickName;
-		inputRealName.text = relName;
+		inputRealName.text = realName;
 		inputPhoneNumber.text = phoneNumber;
 		
 		btnConfirm.SetLabel(ConstString.OK);

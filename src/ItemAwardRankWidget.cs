@@ -93,8 +93,7 @@ public class ItemAwardRankWidget : AbstractWidget {
       RefershStartButton(i18n.GetString(209), false);
     } else if (entityAwardRank.state == 3) {
       if (entityAwardRank.isUserHasAward()) {
-        bool value=entityAwardRank.GetPrefabValue(EntityAwardRank.InterfaceEnum.writeAwardInfo);
-        if (value) {
+        if (entityAwardRank.GetPrefabValue(EntityAwardRank.InterfaceEnum.writeAwardInfo)) {
 
           RefershStartButton(i18n.GetString(193), false);
         } else {
@@ -179,34 +178,34 @@ public class ItemAwardRankWidget : AbstractWidget {
         
 
         // Rows for other players hide the icon, which is shown only on the user's row.
-        UILabel[] rankItemTexts2 = rankItems[i].GetComponentsInChildren<UILabel>();
-        UITexture icon2 = rankItems[i].GetComponentInChildren<UITexture>();
-        if (icon2 != null) {
-          icon2.gameObject.SetActive(false);
+        UILabel[] rowTexts = rankItems[i].GetComponentsInChildren<UILabel>();
+        UITexture rowIcon = rankItems[i].GetComponentInChildren<UITexture>();
+        if (rowIcon != null) {
+          rowIcon.gameObject.SetActive(false);
         }
-        rankItemTexts2[0].text = "" + eaRankResult.matchNo;
+        rowTexts[0].text = "" + eaRankResult.matchNo;
         // An empty name is shown as one of two placeholders depending on whether a time was
         // recorded.
         if (eaRankResult.userName == null || eaRankResult.userName == string.Empty) {
           if (eaRankResult.matchTime == null || eaRankResult.matchTime.Value == 0) {
-            rankItemTexts2[2].text = i18n.GetString(204);
+            rowTexts[2].text = i18n.GetString(204);
           } else {
-            rankItemTexts2[2].text = i18n.GetString(212);
+            rowTexts[2].text = i18n.GetString(212);
           }
         } else {
-          rankItemTexts2[2].text = eaRankResult.userName;
+          rowTexts[2].text = eaRankResult.userName;
         }
 
         if (eaRankResult.matchTime == null || eaRankResult.matchTime.Value == 0) {
-          rankItemTexts2[3].text = i18n.GetString(207);
+          rowTexts[3].text = i18n.GetString(207);
         } else {
-          rankItemTexts2[3].text = RaceUIBase.FormatSeconds(0, eaRankResult.matchTime.Value);
+          rowTexts[3].text = RaceUIBase.FormatSeconds(0, eaRankResult.matchTime.Value);
         }
 
         if (eaRankResult.award != null) {
-          rankItemTexts2[4].text = eaRankResult.award;
+          rowTexts[4].text = eaRankResult.award;
         } else {
-          rankItemTexts2[4].text = i18n.GetString(219);
+          rowTexts[4].text = i18n.GetString(219);
         }
         
         

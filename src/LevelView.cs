@@ -173,11 +173,11 @@ public class LevelView : AbstractView
 		// Needs at least three level items on the page; the clip width is the span from item 0 to
 		// item 2 plus one item's collider width.
 		NewItemLevelWidget[] itemArray = itemChapterList[GameSettings.IndexLevelPage].gameObject.GetComponentsInChildren<NewItemLevelWidget>();
-		float itemHeight = itemArray[0].gameObject.GetComponent<BoxCollider>().size.x;
-		Vector3 turn = itemArray[2].transform.localPosition - itemArray[0].transform.localPosition;
+		float itemColliderWidth = itemArray[0].gameObject.GetComponent<BoxCollider>().size.x;
+		Vector3 firstRowSpan = itemArray[2].transform.localPosition - itemArray[0].transform.localPosition;
 		
 		viewScroll.transform.localPosition = new Vector3(-itemWidth*GameSettings.IndexLevelPage, -50*Constant.ratioChanged, 0);
-		viewScroll.GetComponent<UIPanel>().clipRange = new Vector4(itemWidth * GameSettings.IndexLevelPage, 0, (turn.x + itemHeight) * Constant.ratioWidth, 360 * Constant.ratioChanged);
+		viewScroll.GetComponent<UIPanel>().clipRange = new Vector4(itemWidth * GameSettings.IndexLevelPage, 0, (firstRowSpan.x + itemColliderWidth) * Constant.ratioWidth, 360 * Constant.ratioChanged);
 		StartUpdateLevelPageIndex(0, 0);
 	}
 
@@ -187,18 +187,17 @@ public class LevelView : AbstractView
 	/// </summary>
 	private void UpdateTransform()
 	{
-		float distance = itemChapterList[GameSettings.IndexLevelPage].transform.localPosition.x;
+		float currentPageX = itemChapterList[GameSettings.IndexLevelPage].transform.localPosition.x;
 		for (int i = 0; i < itemChapterList.Count; i++)
 		{
-			int indexCurrent = GameSettings.IndexLevelPage;
-			float distanceTemp = itemChapterList[i].transform.localPosition.x;
+			float pageX = itemChapterList[i].transform.localPosition.x;
 			// Signed page distance, truncated toward zero; with 9 chapters, Count/2 is 4, so pages
 			// more than 4 away wrap.
-			int num = (int)((distance - distanceTemp) / (ItemChapterWidget.WIDTH * Constant.ratioWidth));
-			if(num > LevelInfoManager.GetGameChapters().Count/2)
+			int pageOffset = (int)((currentPageX - pageX) / (ItemChapterWidget.WIDTH * Constant.ratioWidth));
+			if(pageOffset > LevelInfoManager.GetGameChapters().Count/2)
 			{
 				itemChapterList[i].transform.localPosition += new Vector3(ItemChapterWidget.WIDTH * LevelInfoManager.GetGameChapters().Count * Constant.ratioWidth,0,0);
-			}else if(num < -LevelInfoManager.GetGameChapters().Count/2)
+			}else if(pageOffset < -LevelInfoManager.GetGameChapters().Count/2)
 			{
 				itemChapterList[i].transform.localPosition -= new Vector3(ItemChapterWidget.WIDTH * LevelInfoManager.GetGameChapters().Count * Constant.ratioWidth,0,0);
 			}

@@ -43,10 +43,10 @@ public class LoadingController : AbstractController
 	/// With activation held back, Unity stops progress at 0.9, so the loop waits for that value and
 	/// never for 1.
 	/// </summary>
-	private IEnumerator loadScene(string secenName)
+	private IEnumerator loadScene(string sceneName)
 	{
 		yield return new WaitForEndOfFrame();
-		async = Application.LoadLevelAsync(secenName);
+		async = Application.LoadLevelAsync(sceneName);
 	    async.allowSceneActivation = false;
 
 		while (async.progress < 0.9f)

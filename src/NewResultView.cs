@@ -619,8 +619,7 @@ public class NewResultView : AbstractView
             // then deferred to InputDialogConfirm through needUpload.
             if (GameSettings.HasPopup == 0)
             {
-                InputCommonController controller = null;
-                controller = ComponentConstant.CreateInputDialog(null, gameObject, null, i18n.GetString(201), i18n.GetString(202),
+                InputCommonController controller = ComponentConstant.CreateInputDialog(null, gameObject, null, i18n.GetString(201), i18n.GetString(202),
                                                              GameSettings.HeroName, GameSettings.RealName, GameSettings.PhoneNumber, true, false, false, false,
                                                              ComponentConstant.UPDATE_INFO_TYPE_AFTER_GAME, InputDialogConfirm);
                 controller.SetDepth(3);
@@ -788,11 +787,11 @@ public class NewResultView : AbstractView
             // returns.
             isCurrentWin = isWin;
 
-        LevelInfo info1 = LevelInfoManager.GetSelectedLevelInfo();
+        LevelInfo levelInfo = LevelInfoManager.GetSelectedLevelInfo();
 
         // Keep the old record before it is overwritten further down. ShowOnlineButton compares the
         // new time with this saved value.
-        savedRecordTime = info1.RecordTime;
+        savedRecordTime = levelInfo.RecordTime;
 
         labelTotal.text = i18n.GetString(124);
         // Keep the rank from before any promotion in this call. AnimationBenefitBotton compares it
@@ -806,8 +805,8 @@ public class NewResultView : AbstractView
 
         if (isWin)
         {
-            UMengConstant.OnEvent("Pass", string.Format("{0}_PassCnt", info1.GID));
-            UMengConstant.FinishLevel("Level-" + info1.Id);
+            UMengConstant.OnEvent("Pass", string.Format("{0}_PassCnt", levelInfo.GID));
+            UMengConstant.FinishLevel("Level-" + levelInfo.Id);
 
             // ChapterInfoData and ArchiveInfoData are indexed up to 8 here, so past rank 8 there
             // is no next rank and the level-up text is cleared.
@@ -826,7 +825,7 @@ public class NewResultView : AbstractView
                 labelLevelUp.text = string.Empty;
             }
 
-            if (info1.ChapterId == ChapterInfoData.CPT_EXAM)
+            if (levelInfo.ChapterId == ChapterInfoData.CPT_EXAM)
             {
                 btnUpload.SetDelegate(delReturnToLevel);
                 btnRetry.Hide();
@@ -838,19 +837,19 @@ public class NewResultView : AbstractView
 
                 // This is the exam level's 1-based position inside the exam chapter, used as the
                 // rank index. For example, the first exam level gives 1, the third gives 3.
-                examArchive = info1.Id - (LevelInfoManager.GetExamChapter().LevelInfos)[0].Id + 1;
+                examArchive = levelInfo.Id - (LevelInfoManager.GetExamChapter().LevelInfos)[0].Id + 1;
                 if (ArchiveInfoData.datas[examArchive].IsObtainedByExam == false)
                 {
-                    UMengConstant.OnEvent("CarUse", String.Format("{0}_{1}", info1.GID, hero.vehicle.carInfo.GID));
+                    UMengConstant.OnEvent("CarUse", String.Format("{0}_{1}", levelInfo.GID, hero.vehicle.carInfo.GID));
 
                     string firstPassLevelStr;
                     // The fail count is put into buckets for analytics. 0 to 5 become "00" to
                     // "05", 6 to 10 become "10", and anything above becomes "20".
-                    if (info1.FailTimes <= 5)
+                    if (levelInfo.FailTimes <= 5)
                     {
-                        firstPassLevelStr = "0" + info1.FailTimes;
+                        firstPassLevelStr = "0" + levelInfo.FailTimes;
                     }
-                    else if (info1.FailTimes <= 10)
+                    else if (levelInfo.FailTimes <= 10)
                     {
                         firstPassLevelStr = "10";
                     }
@@ -859,7 +858,7 @@ public class NewResultView : AbstractView
                         firstPassLevelStr = "20";
                     }
 
-                    UMengConstant.CheckPassEventFirstPass(info1.GID, firstPassLevelStr);
+                    UMengConstant.CheckPassEventFirstPass(levelInfo.GID, firstPassLevelStr);
                 }
 
                 if (examArchive < 9)
@@ -892,18 +891,18 @@ public class NewResultView : AbstractView
             {
                 // Analytics events fire only the first time the level is passed, while UnlockStars
                 // is still 0. The star value is stored just below.
-                if (info1.UnlockStars == 0)
+                if (levelInfo.UnlockStars == 0)
                 {
-                    UMengConstant.OnEvent("CarUse", String.Format("{0}_{1}", info1.GID, hero.vehicle.carInfo.GID));
+                    UMengConstant.OnEvent("CarUse", String.Format("{0}_{1}", levelInfo.GID, hero.vehicle.carInfo.GID));
 
                     string firstPassLevelStr;
                     // This uses the same fail-count bucketing as the exam branch, for the first
                     // regular pass (no stars unlocked before).
-                    if (info1.FailTimes <= 5)
+                    if (levelInfo.FailTimes <= 5)
                     {
-                        firstPassLevelStr = "0" + info1.FailTimes;
+                        firstPassLevelStr = "0" + levelInfo.FailTimes;
                     }
-                    else if (info1.FailTimes <= 10)
+                    else if (levelInfo.FailTimes <= 10)
                     {
                         firstPassLevelStr = "10";
                     }
@@ -912,11 +911,11 @@ public class NewResultView : AbstractView
                         firstPassLevelStr = "20";
                     }
 
-                    UMengConstant.CheckPassEventFirstPass(info1.GID, firstPassLevelStr);
+                    UMengConstant.CheckPassEventFirstPass(levelInfo.GID, firstPassLevelStr);
 
                     if (star != 0)
                     {
-                        UMengConstant.OnEvent("Pass", string.Format("{0}_Star{1}", info1.GID, star));
+                        UMengConstant.OnEvent("Pass", string.Format("{0}_Star{1}", levelInfo.GID, star));
                     }
                 }
 
@@ -924,13 +923,13 @@ public class NewResultView : AbstractView
                 imgPass.gameObject.SetActive(false);
 
                 // The stored stars keep the best run: a later run with fewer stars leaves them.
-                if (star > info1.UnlockStars)
-                    info1.UnlockStars = star;
+                if (star > levelInfo.UnlockStars)
+                    levelInfo.UnlockStars = star;
 
                 starsCount = star;
                 labelBenefitTitle[0].text = i18n.GetString(131);
-                labelBenefitCoin[0].text = "+" + info1.FirstPassRewardCoin;
-                labelBenefitSkillPoint[0].text = "+" + info1.FirstPassRewardSkilPoint;
+                labelBenefitCoin[0].text = "+" + levelInfo.FirstPassRewardCoin;
+                labelBenefitSkillPoint[0].text = "+" + levelInfo.FirstPassRewardSkilPoint;
 
                 // Text ids 132, 133 and 134 go with 1, 2 and 3 stars. For example, star 2 gives id
                 // 133.
@@ -938,15 +937,15 @@ public class NewResultView : AbstractView
                 // StarRewardCoin and StarRewardSkillPoint are indexed in reverse of the star
                 // count: 3 stars reads slot 0 and 1 star reads slot 2. A star value of 0 here
                 // would index slot 3.
-                labelBenefitCoin[1].text = "+" + info1.StarRewardCoin[3 - star];
-                labelBenefitSkillPoint[1].text = "+" + info1.StarRewardSkillPoint[3 - star];
+                labelBenefitCoin[1].text = "+" + levelInfo.StarRewardCoin[3 - star];
+                labelBenefitSkillPoint[1].text = "+" + levelInfo.StarRewardSkillPoint[3 - star];
 
-                GameSettings.AddCountCoin(info1.StarRewardCoin[3 - star]);
-                ArchiveInfoManager.AddSkillPoint(info1.StarRewardSkillPoint[3 - star]);
+                GameSettings.AddCountCoin(levelInfo.StarRewardCoin[3 - star]);
+                ArchiveInfoManager.AddSkillPoint(levelInfo.StarRewardSkillPoint[3 - star]);
 
                 labelBenefitTitle[2].text = i18n.GetString(135);
-                labelBenefitCoin[2].text = "+" + info1.RecordRewardCoin;
-                labelBenefitSkillPoint[2].text = "+" + info1.RecordRewardSkillPoint;
+                labelBenefitCoin[2].text = "+" + levelInfo.RecordRewardCoin;
+                labelBenefitSkillPoint[2].text = "+" + levelInfo.RecordRewardSkillPoint;
 
                 imgHint.spriteName = "Star" + star;
 
@@ -955,9 +954,9 @@ public class NewResultView : AbstractView
         }
         else
         {
-            UMengConstant.FailLevel("Level-" + info1.Id);
-            UMengConstant.OnEvent("Pass", string.Format("{0}_FailCnt", info1.GID));
-            if (info1.ChapterId == ChapterInfoData.CPT_EXAM)
+            UMengConstant.FailLevel("Level-" + levelInfo.Id);
+            UMengConstant.OnEvent("Pass", string.Format("{0}_FailCnt", levelInfo.GID));
+            if (levelInfo.ChapterId == ChapterInfoData.CPT_EXAM)
             {
                 panelStar.SetActive(false);
                 imgPass.gameObject.SetActive(true);
@@ -966,9 +965,9 @@ public class NewResultView : AbstractView
                 // A failure is counted only while the exam's rank (its 1-based place in the exam
                 // chapter, as in the win branch) is not yet obtained. Regular levels count
                 // failures only until the first star.
-                if (ArchiveInfoData.datas[info1.Id - (LevelInfoManager.GetExamChapter().LevelInfos)[0].Id + 1].IsObtainedByExam == false)
+                if (ArchiveInfoData.datas[levelInfo.Id - (LevelInfoManager.GetExamChapter().LevelInfos)[0].Id + 1].IsObtainedByExam == false)
                 {
-                    info1.Fail();
+                    levelInfo.Fail();
                 }
             }
             else
@@ -976,9 +975,9 @@ public class NewResultView : AbstractView
                 panelStar.SetActive(true);
                 imgPass.gameObject.SetActive(false);
 
-                if (info1.UnlockStars == 0)
+                if (levelInfo.UnlockStars == 0)
                 {
-                    info1.Fail();
+                    levelInfo.Fail();
                 }
             }
 
@@ -992,10 +991,10 @@ public class NewResultView : AbstractView
             }
             else
             {
-                int carClassId = info1.LimitId;
+                int carClassId = levelInfo.LimitId;
                 // For limit type 4, a better car is suggested only if the hero's car is not the
                 // last one in its class list. It is assumed to be carId + 1.
-                if (info1.LimitType.Id == LimitInfoData.LMT_LVL)
+                if (levelInfo.LimitType.Id == LimitInfoData.LMT_LVL)
                 {
                     List<CarInfo> infos = CarInfoManager.GetCurrentCarClassListInfo(carClassId);
                     if (infos.Count > 0 && infos[infos.Count - 1].Id != hero.vehicle.carId)
@@ -1010,7 +1009,7 @@ public class NewResultView : AbstractView
                         btnUpload.SetDelegate(delRetry);
                     }
                 }
-                else if (info1.LimitType.Id == LimitInfoData.LMT_CAR)
+                else if (levelInfo.LimitType.Id == LimitInfoData.LMT_CAR)
                 {
                     labelLoseTop.text = i18n.GetString(149);
                     btnUpload.SetDelegate(delRetry);
@@ -1019,9 +1018,9 @@ public class NewResultView : AbstractView
                 {
                     // Car index 15 is treated as the top car for limit types 0 to 2. Any other car
                     // gets carId + 1 suggested.
-                    if ((info1.LimitType.Id == LimitInfoData.LMT_RMD_CAR ||
-                        info1.LimitType.Id == LimitInfoData.LMT_RMD_LVL ||
-                        info1.LimitType.Id == LimitInfoData.LMT_FREE) &&
+                    if ((levelInfo.LimitType.Id == LimitInfoData.LMT_RMD_CAR ||
+                        levelInfo.LimitType.Id == LimitInfoData.LMT_RMD_LVL ||
+                        levelInfo.LimitType.Id == LimitInfoData.LMT_FREE) &&
                         hero.vehicle.carId != CarInfoData.datas[15].Id)
                     {
                         labelLoseTop.text = string.Format(i18n.GetString(147), CarInfoData.datas[hero.vehicle.carId + 1].CarName);
@@ -1039,32 +1038,32 @@ public class NewResultView : AbstractView
             btnUpload.gameObject.SetActive(true);
         }
 
-        RaceRegister.LapInfo[] laps1 = hero.laps;
-        float totalTime1 = 0;
+        RaceRegister.LapInfo[] heroLaps = hero.laps;
+        float heroTotalTime = 0;
         for (int i = 0; i < widgetLabelLap.Length; i++)
         {
             if (RaceManager.levelConfig.circles > i)
             {
                 labelLap1[i].text = string.Format(i18n.GetString(119), i + 1);
-                labelLap3[i].text = string.Format(i18n.GetString(128), laps1[i].n2oFireCount, laps1[i].crashRoadSideCount);
-                if (laps1[i].time > 0)
+                labelLap3[i].text = string.Format(i18n.GetString(128), heroLaps[i].n2oFireCount, heroLaps[i].crashRoadSideCount);
+                if (heroLaps[i].time > 0)
                 {
-                    labelLap2[i].text = Utils.ConvertTime2String(laps1[i].time);
-                    totalTime1 += laps1[i].time;
+                    labelLap2[i].text = Utils.ConvertTime2String(heroLaps[i].time);
+                    heroTotalTime += heroLaps[i].time;
                 }
                 else
                 {
-                    if (info1.RaceType.Id == ModeInfoData.RACE_LAP)
+                    if (levelInfo.RaceType.Id == ModeInfoData.RACE_LAP)
                     {
                         labelLap2[i].text = i18n.GetString(121);
                     }
 
-                    if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
+                    if (levelInfo.RaceType.Id == ModeInfoData.RACE_TIME)
                     {
                         labelLap2[i].text = i18n.GetString(122);
                     }
 
-                    totalTime1 = -1;
+                    heroTotalTime = -1;
                 }
             }
             else
@@ -1078,26 +1077,26 @@ public class NewResultView : AbstractView
             widgetLabelTotal.transform.localPosition = widgetLabelLap[RaceManager.levelConfig.circles].transform.localPosition;
         }
 
-        if (isWin && info1.ChapterId != ChapterInfoData.CPT_EXAM)
+        if (isWin && levelInfo.ChapterId != ChapterInfoData.CPT_EXAM)
         {
             if (isFirstPass)
             {
-                GameSettings.AddCountCoin(info1.FirstPassRewardCoin);
+                GameSettings.AddCountCoin(levelInfo.FirstPassRewardCoin);
                 // The skill point is granted only once per level, and only for chapters at or
                 // above the rank held before this race (its star points may already have raised
                 // it). IsSkillPointObtainedByPlay lets later screens tell this apart from points
                 // granted by an exam.
-                if (info1.ChapterId >= currentArchive && info1.IsSkillPointObtained == false)
+                if (levelInfo.ChapterId >= currentArchive && levelInfo.IsSkillPointObtained == false)
                 {
-                    info1.IsSkillPointObtained = true;
-                    info1.IsSkillPointObtainedByPlay = true;
-                    ArchiveInfoManager.AddSkillPoint(info1.FirstPassRewardSkilPoint);
+                    levelInfo.IsSkillPointObtained = true;
+                    levelInfo.IsSkillPointObtainedByPlay = true;
+                    ArchiveInfoManager.AddSkillPoint(levelInfo.FirstPassRewardSkilPoint);
                     labelBenefitSkillPointGet.gameObject.SetActive(false);
                 }
-                else if (info1.IsSkillPointObtained)
+                else if (levelInfo.IsSkillPointObtained)
                 {
                     labelBenefitSkillPoint[0].gameObject.SetActive(false);
-                    if (info1.IsSkillPointObtainedByPlay)
+                    if (levelInfo.IsSkillPointObtainedByPlay)
                     {
                         // The point was already taken, so the amount row is hidden and the text
                         // says how it was earned: by play or by exam.
@@ -1125,10 +1124,10 @@ public class NewResultView : AbstractView
 
             // The same precedence applies as in the tournament branch. Any run with no stored
             // record, including an unfinished one, earns the record reward.
-            if (info1.RecordTime > totalTime1 && totalTime1 > 0 && info1.RecordTime > 0 || info1.RecordTime <= 0)
+            if (levelInfo.RecordTime > heroTotalTime && heroTotalTime > 0 && levelInfo.RecordTime > 0 || levelInfo.RecordTime <= 0)
             {
-                GameSettings.AddCountCoin(info1.RecordRewardCoin);
-                ArchiveInfoManager.AddSkillPoint(info1.RecordRewardSkillPoint);
+                GameSettings.AddCountCoin(levelInfo.RecordRewardCoin);
+                ArchiveInfoManager.AddSkillPoint(levelInfo.RecordRewardSkillPoint);
 
                 if (isFirstPass)
                 {
@@ -1147,39 +1146,39 @@ public class NewResultView : AbstractView
             }
         }
 
-        if (totalTime1 > 0)
+        if (heroTotalTime > 0)
         {
-            if (info1.RecordTime > 0)
+            if (levelInfo.RecordTime > 0)
             {
-                float differTime = info1.RecordTime - totalTime1;
+                float differTime = levelInfo.RecordTime - heroTotalTime;
                 if (differTime > 0)
                 {
-                    labelTotalTime.text = Utils.ConvertTime2String(totalTime1);
-                    labelTotalRecord.text = string.Format(i18n.GetString(123), Utils.ConvertTime2String(info1.RecordTime))
+                    labelTotalTime.text = Utils.ConvertTime2String(heroTotalTime);
+                    labelTotalRecord.text = string.Format(i18n.GetString(123), Utils.ConvertTime2String(levelInfo.RecordTime))
                         + string.Format(i18n.GetString(126), differTime.ToString("f2"));
                 }
                 else
                 {
-                    labelTotalTime.text = Utils.ConvertTime2String(totalTime1);
-                    labelTotalRecord.text = string.Format(i18n.GetString(123), Utils.ConvertTime2String(info1.RecordTime))
+                    labelTotalTime.text = Utils.ConvertTime2String(heroTotalTime);
+                    labelTotalRecord.text = string.Format(i18n.GetString(123), Utils.ConvertTime2String(levelInfo.RecordTime))
                          + string.Format(i18n.GetString(127), (-differTime).ToString("f2"));
                 }
             }
             else
             {
-                labelTotalTime.text = Utils.ConvertTime2String(totalTime1);
+                labelTotalTime.text = Utils.ConvertTime2String(heroTotalTime);
                 labelTotalRecord.gameObject.SetActive(false);
             }
         }
         else
         {
-            if (info1.RaceType.Id == ModeInfoData.RACE_LAP)
+            if (levelInfo.RaceType.Id == ModeInfoData.RACE_LAP)
             {
                 labelTotalTime.text = i18n.GetString(121);
                 labelTotalRecord.gameObject.SetActive(false);
             }
 
-            if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
+            if (levelInfo.RaceType.Id == ModeInfoData.RACE_TIME)
             {
                 labelTotalTime.text = i18n.GetString(122);
                 labelTotalRecord.gameObject.SetActive(false);
@@ -1189,50 +1188,50 @@ public class NewResultView : AbstractView
         // The record keeps the best finished time: only a finished run faster than it (or the
         // first one) replaces it. savedRecordTime, captured first, keeps the old value for
         // ShowOnlineButton to compare against.
-        if (totalTime1 > 0 && (info1.RecordTime <= 0 || totalTime1 < info1.RecordTime))
-            info1.RecordTime = totalTime1;
-        if (totalTime1 == -1)
+        if (heroTotalTime > 0 && (levelInfo.RecordTime <= 0 || heroTotalTime < levelInfo.RecordTime))
+            levelInfo.RecordTime = heroTotalTime;
+        if (heroTotalTime == -1)
         {
-            if (info1.RaceType.Id == ModeInfoData.RACE_LAP)
+            if (levelInfo.RaceType.Id == ModeInfoData.RACE_LAP)
             {
                 labelTime.text = i18n.GetString(121);
             }
-            if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
+            if (levelInfo.RaceType.Id == ModeInfoData.RACE_TIME)
             {
                 labelTime.text = i18n.GetString(122);
             }
         }
         else
         {
-            labelTime.text = Utils.ConvertTime2String(totalTime1);
+            labelTime.text = Utils.ConvertTime2String(heroTotalTime);
              
         }
 
-        if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
+        if (levelInfo.RaceType.Id == ModeInfoData.RACE_TIME)
         {
             for (int i = 0; i < labelLapMode.Length; i++)
             {
-                if (totalTime1 == -1)
+                if (heroTotalTime == -1)
                 {
                     // With no finished time, every standard shows the not-finished text in place
                     // of a difference.
-                    labelLapMode[i].text = string.Format(i18n.GetString(125), labelLapMode.Length - i, Utils.ConvertTime2String(info1.TimeLimitPassStandard[i]), i18n.GetString(122));
+                    labelLapMode[i].text = string.Format(i18n.GetString(125), labelLapMode.Length - i, Utils.ConvertTime2String(levelInfo.TimeLimitPassStandard[i]), i18n.GetString(122));
                 }
                 else
                 {
                     // A positive difference means the run beat this time standard. Labels count
                     // down, so slot 0 is shown as the highest number.
-                    float differ = info1.TimeLimitPassStandard[i] - totalTime1;
+                    float differ = levelInfo.TimeLimitPassStandard[i] - heroTotalTime;
 
                     if (differ > 0)
                     {
                         string differStr = "+" + Utils.ConvertTime2String(differ);
-                        labelLapMode[i].text = string.Format(i18n.GetString(125), labelLapMode.Length - i, Utils.ConvertTime2String(info1.TimeLimitPassStandard[i]), (string.Format(i18n.GetString(020), differStr)));
+                        labelLapMode[i].text = string.Format(i18n.GetString(125), labelLapMode.Length - i, Utils.ConvertTime2String(levelInfo.TimeLimitPassStandard[i]), (string.Format(i18n.GetString(020), differStr)));
                     }
                     else
                     {
                         string differStr = "-" + Utils.ConvertTime2String(-differ);
-                        labelLapMode[i].text = string.Format(i18n.GetString(125), labelLapMode.Length - i, Utils.ConvertTime2String(info1.TimeLimitPassStandard[i]), (string.Format(i18n.GetString(021), differStr)));
+                        labelLapMode[i].text = string.Format(i18n.GetString(125), labelLapMode.Length - i, Utils.ConvertTime2String(levelInfo.TimeLimitPassStandard[i]), (string.Format(i18n.GetString(021), differStr)));
                     }
                 }
             }
@@ -1246,14 +1245,14 @@ public class NewResultView : AbstractView
         // already include this race's rewards.
         if (isWin)
         {
-            if (info1.ChapterId == ChapterInfoData.CPT_EXAM)
+            if (levelInfo.ChapterId == ChapterInfoData.CPT_EXAM)
             {
                 // The rank id grew during this call, so the exam promoted the player. The level-up
                 // line and the rank event are shown only then.
                 if (currentArchive < ArchiveInfoManager.GetCurrentArchivement().Id)
                 {
                     labelExamArchive.text = string.Format(i18n.GetString(150), ArchiveInfoData.datas[examArchive].SkillPoint) + string.Format(i18n.GetString(151), ArchiveInfoData.datas[examArchive].ArchiveName);
-                    UMengConstant.OnEvent("Rank", String.Format("{0}_{1}", ArchiveInfoData.datas[examArchive].GID, info1.GID));
+                    UMengConstant.OnEvent("Rank", String.Format("{0}_{1}", ArchiveInfoData.datas[examArchive].GID, levelInfo.GID));
                     UMengConstant.SetPlayerLevel(ArchiveInfoManager.GetCurrentArchivement().Id);
                     needShowLevelUp = true;
                 }
@@ -1292,7 +1291,7 @@ public class NewResultView : AbstractView
                 {
                     labelBenefitHint.text = string.Format(i18n.GetString(137), ArchiveInfoManager.SkillPoint)
                         + string.Format(i18n.GetString(151), ArchiveInfoManager.GetCurrentArchivement().ArchiveName);
-                    UMengConstant.OnEvent("Rank", String.Format("{0}_{1}", ArchiveInfoManager.GetCurrentArchivement().GID, info1.GID));
+                    UMengConstant.OnEvent("Rank", String.Format("{0}_{1}", ArchiveInfoManager.GetCurrentArchivement().GID, levelInfo.GID));
                     UMengConstant.SetPlayerLevel(ArchiveInfoManager.GetCurrentArchivement().Id);
                     needShowLevelUp = true;
                 }
@@ -1325,7 +1324,7 @@ public class NewResultView : AbstractView
                     labelPlayerIndex[i].text = "[FFFF00]" + (i + 1) + "[-]";
                     labelPlayerNames[i].text = "[FFFF00]" + registers[i].vehicle.namePlayer + "[-]";
                     labelPlayerCarNames[i].text = "[FFFF00]" + registers[i].vehicle.carName + "[-]";
-                    if (info1.RaceType.Id == ModeInfoData.RACE_LAP)
+                    if (levelInfo.RaceType.Id == ModeInfoData.RACE_LAP)
                     {
                         if (i > 1)
                         {
@@ -1336,7 +1335,7 @@ public class NewResultView : AbstractView
                             labelTimes[i].text = "[FFFF00]" + Utils.ConvertTime2String(registers[i].totalTime) + "[-]";
                         }
                     }
-                    else if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
+                    else if (levelInfo.RaceType.Id == ModeInfoData.RACE_TIME)
                     {
                         if (registers[i].totalTime < 0)
                         {
@@ -1357,7 +1356,7 @@ public class NewResultView : AbstractView
                     labelPlayerIndex[i].text = (i + 1) + string.Empty;
                     labelPlayerNames[i].text = registers[i].vehicle.namePlayer;
                     labelPlayerCarNames[i].text = registers[i].vehicle.carName;
-                    if (info1.RaceType.Id == ModeInfoData.RACE_LAP)
+                    if (levelInfo.RaceType.Id == ModeInfoData.RACE_LAP)
                     {
                         if (i > 1)
                         {
@@ -1368,9 +1367,9 @@ public class NewResultView : AbstractView
                             labelTimes[i].text = Utils.ConvertTime2String(registers[i].totalTime);
                         }
                     }
-                    else if (info1.RaceType.Id == ModeInfoData.RACE_TIME)
+                    else if (levelInfo.RaceType.Id == ModeInfoData.RACE_TIME)
                     {
-                        if (!registers[i].isFinishedLaps || registers[i].totalTime > info1.TimeLimitPassStandard[2])
+                        if (!registers[i].isFinishedLaps || registers[i].totalTime > levelInfo.TimeLimitPassStandard[2])
                         {
                             labelTimes[i].text = i18n.GetString(122);
                         }

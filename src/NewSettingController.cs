@@ -7,7 +7,7 @@ using UnityEngine;
 public class NewSettingController : AbstractController
 {
   //Setting view
-  NewSettingView pauseView;
+  NewSettingView settingView;
   
   /// <summary>
   /// Static, so the last Create call sets the refresh for any open settings view.
@@ -16,8 +16,8 @@ public class NewSettingController : AbstractController
   
   void Awake()
   {
-    pauseView = GetComponent<NewSettingView>();
-    pauseView.delClose = Close;
+    settingView = GetComponent<NewSettingView>();
+    settingView.delClose = Close;
   }
 
   void Start()
@@ -27,7 +27,7 @@ public class NewSettingController : AbstractController
 
   void Close(GameObject obj)
   {
-    pauseView.panel.Out();
+    settingView.panel.Out();
     // Waits 0.2 s so the panel's out animation plays before removal.
     Invoke("CloseInvoke", 0.2f);
   }

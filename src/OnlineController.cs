@@ -31,7 +31,7 @@ public class OnlineController : MonoBehaviour
 
 	private static OnlineController mInstance;
 	private static readonly HttpClient client = new HttpClient(new HttpClientHandler { UseProxy = false }) { Timeout = TimeSpan.FromSeconds(10) };
-	private static readonly JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true };
+	private static readonly JsonSerializerOptions jsonOptions = new JsonSerializerOptions { IncludeFields = true };
 
 	private readonly List<Request> mQueue = new List<Request>();
 	// Set when the profile upload failed: it is sent again before the next request.
@@ -287,7 +287,7 @@ public class OnlineController : MonoBehaviour
 	private static async Task<object> Post<T>(string path, object body)
 	{
 		string url = Url(path);
-		return await Read<T>(await client.PostAsync(url, new StringContent(JsonSerializer.Serialize(body, json), Encoding.UTF8, "application/json")));
+		return await Read<T>(await client.PostAsync(url, new StringContent(JsonSerializer.Serialize(body, jsonOptions), Encoding.UTF8, "application/json")));
 	}
 
 	private static async Task<object> Read<T>(HttpResponseMessage res)
@@ -295,7 +295,7 @@ public class OnlineController : MonoBehaviour
 		using (res)
 		{
 			res.EnsureSuccessStatusCode();
-			return JsonSerializer.Deserialize<T>(await res.Content.ReadAsStringAsync(), json);
+			return JsonSerializer.Deserialize<T>(await res.Content.ReadAsStringAsync(), jsonOptions);
 		}
 	}
 }

@@ -139,18 +139,18 @@ public class TabMatch :TabContent
     {
 
         btnAward.SetActive(true);
-        UILabel l = btnAward.GetComponentInChildren<UILabel>();
-        l.text = text;
-        BoxCollider bc = btnAward.GetComponentInChildren<BoxCollider>();
+        UILabel label = btnAward.GetComponentInChildren<UILabel>();
+        label.text = text;
+        BoxCollider buttonCollider = btnAward.GetComponentInChildren<BoxCollider>();
         if (enable)
         {
-            l.color = Color.white;
-            bc.enabled = true;
+            label.color = Color.white;
+            buttonCollider.enabled = true;
         }
         else
         {
-            l.color = Color.gray;
-            bc.enabled = false;
+            label.color = Color.gray;
+            buttonCollider.enabled = false;
         }
         
     }
@@ -293,8 +293,7 @@ public class TabMatch :TabContent
                 {
                     // writeAwardInfo being true means the award details were already written, so
                     // the button stays disabled with text 193.
-                    bool b = AwardRankManager.CurrentEntity.GetPrefabValue(EntityAwardRank.InterfaceEnum.writeAwardInfo);
-                    if (b)
+                    if (AwardRankManager.CurrentEntity.GetPrefabValue(EntityAwardRank.InterfaceEnum.writeAwardInfo))
                     {
                         RefershStartButton(i18n.GetString(193), false);
                     }else

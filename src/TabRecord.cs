@@ -88,9 +88,8 @@ public class TabRecord :TabContent
 	
 	public override void RequestDatas(int? pageOffset, int? firstRow)
 	{
-		RaceDataProvider dataProvider = (RaceDataProvider)this.dataProvider;
-		dataProvider.carId = requestCarGID;
-		dataProvider.levelId = LevelInfoManager.GetLevelInfoByLevelId(localLevelID).GID;
+		provider.carId = requestCarGID;
+		provider.levelId = LevelInfoManager.GetLevelInfoByLevelId(localLevelID).GID;
 		
 		
 		
@@ -245,17 +244,16 @@ public class TabRecord :TabContent
 		return chapterIndex+1;
 	}
 	
-	private string FormatLevelName(int levelId, int str)
+	private string FormatLevelName(int levelId, int formatId)
 	{
 		LevelInfo levelInfo = LevelInfoManager.GetLevelInfoByLevelId(levelId);
 		if (levelId >= 54)
 		{
 			int order = levelId - 54;
 			// ArchiveInfoData is indexed from 1 for exams, so exam id 54 reads datas[1].
-			ArchiveInfo ai = ArchiveInfoData.datas[order+1];
-			return string.Format(i18n.GetString(str), order+1, ai.ArchiveName);
+			return string.Format(i18n.GetString(formatId), order+1, ArchiveInfoData.datas[order+1].ArchiveName);
 		}
-		return string.Format(i18n.GetString(str), levelInfo.ChapterId+1, levelId%6+1);
+		return string.Format(i18n.GetString(formatId), levelInfo.ChapterId+1, levelId%6+1);
 	}
 	
 	private int FindCarID(int levelId)
@@ -306,7 +304,7 @@ public class TabRecord :TabContent
 		}
 		
 		InitLevelButtons();
-		RequestDatas((int?)null,(int?)null);
+		RequestDatas(null,null);
 		
 	}
 	
@@ -316,13 +314,13 @@ public class TabRecord :TabContent
 	public void OnLevelTotal()
 	{
 		if (requestCarGID != null)
-			RequestDatas((int?)null,(int?)null,(int?)null);
+			RequestDatas(null,null,null);
 	}
 	
 	public void OnLevelCar()
 	{
 		if (requestCarGID == null)
-			RequestDatas((int?)null,(int?)null,CarInfoManager.GetCarInfoById(FindCarID(localLevelID)).GID);
+			RequestDatas(null,null,CarInfoManager.GetCarInfoById(FindCarID(localLevelID)).GID);
 	}
 	
 	public void OnLevelRight()
@@ -344,7 +342,7 @@ public class TabRecord :TabContent
 		}
 		
 		InitLevelButtons();
-		RequestDatas((int?)null,(int?)null);
+		RequestDatas(null,null);
 	}
 	
 	/// <summary>
@@ -360,7 +358,7 @@ public class TabRecord :TabContent
 		}
 		localLevelID = chapterIndex*6;
 		InitLevelButtons();
-		RequestDatas((int?)null,(int?)null);
+		RequestDatas(null,null);
 	}
 	
 	public void OnChapterRight()
@@ -372,7 +370,7 @@ public class TabRecord :TabContent
 		}
 		localLevelID = chapterIndex*6;
 		InitLevelButtons();
-		RequestDatas((int?)null,(int?)null);
+		RequestDatas(null,null);
 	}
 	
 }

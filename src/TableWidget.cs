@@ -136,7 +136,7 @@ public class TableWidget : AbstractWidget {
   /// </summary>
   public void RefreshData(int? firstRow) {
     int pageOffset = dataProvider.GetPageOffset();
-    int rowCount = dataProvider.GetRowCount();
+    int totalRows = dataProvider.GetRowCount();
     // Throws if the response has no myPosition value.
     int selfPosition = dataProvider.GetResponse().myPosition.Value;
     
@@ -152,7 +152,7 @@ public class TableWidget : AbstractWidget {
       }
 
       // Rows past the end of the data are blanked, so a short last page leaves no stale text.
-      if (index >= rowCount) {
+      if (index >= totalRows) {
         //the index of row is out of range, should clear the row object
         mRows[i].Clear();
       }
@@ -170,13 +170,11 @@ public class TableWidget : AbstractWidget {
   public int GetFirstRow() {
     // Row index under the top edge, from how far the scroll view has moved up; y 150 with
     // rowHeight 60 gives row 2.
-    int firstRow = (int)(scrollView.localPosition.y / rowHeight);
-    return firstRow;
+    return (int)(scrollView.localPosition.y / rowHeight);
   }
 
   public int GetLastRow() {
-    int lastRow = (int)((scrollView.localPosition.y+height) / rowHeight);
-    return lastRow;
+    return (int)((scrollView.localPosition.y+height) / rowHeight);
   }
 
   public void SetFirstRow(int? firstRow) {
@@ -199,13 +197,13 @@ public class TableWidget : AbstractWidget {
   }
 
   public bool IsRowVisiable(int row) {
-    int fRow = GetFirstRow();
-    return (row >= fRow) && (row < (fRow+rowCount));
+    int firstRow = GetFirstRow();
+    return (row >= firstRow) && (row < (firstRow+rowCount));
   }
 
   public bool IsSelfVisiable() {
-    int? sPos = dataProvider.GetResponse().myPosition;
-    int? selfRow = sPos != null ? sPos.Value - dataProvider.GetPageOffset() : (int?)null;
+    int? selfPosition = dataProvider.GetResponse().myPosition;
+    int? selfRow = selfPosition != null ? selfPosition.Value - dataProvider.GetPageOffset() : null;
     // Throws when the player has no position, since selfRow is then null.
     return IsRowVisiable(selfRow.Value);
   }

@@ -53,11 +53,11 @@ public class ViewAwardRankOnline : AbstractView
 
     }
 
-	public static void Show(AwardRankController controller, GameObject parentPanel = null,int index = 0,UIEventListener.BoolDelegate b = null)
+	public static void Show(AwardRankController controller, GameObject parentPanel = null,int index = 0,UIEventListener.BoolDelegate onClose = null)
 	{
 
         awardrankController = controller;
-        delBack = b;
+        delBack = onClose;
         GameObject go = ViewAwardRankOnline.Create(parentPanel);
         awardrankController.awardRankView = go.GetComponent<ViewAwardRankOnline>();
 
@@ -95,9 +95,9 @@ public class ViewAwardRankOnline : AbstractView
     {
         tblAwarkRank.RefershStartButton(i18n.GetString(193), false);
     }
-    public void ShowWaiting(bool Show, string text)
+    public void ShowWaiting(bool show, string text)
     {
-        tblAwarkRank.dataProvider.ShowWaiting(Show);
+        tblAwarkRank.dataProvider.ShowWaiting(show);
         labelWaiting.text = text;
     }
 

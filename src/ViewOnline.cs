@@ -56,9 +56,9 @@ public class ViewOnline : AbstractView
     public static int FistTab { get { return (int)showTab; } }
 
 
-    public static void Show(MainController controller, GameObject parentPanel = null,TabEnum index = TabEnum.Skill, int lvl = 0, int exam = 54)
+    public static void Show(MainController controller, GameObject parentPanel = null,TabEnum tab = TabEnum.Skill, int lvl = 0, int exam = 54)
     {
-        showTab = index;
+        showTab = tab;
         levelId = lvl;
         examId = exam;
         mainController = controller;
