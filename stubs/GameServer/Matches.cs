@@ -33,18 +33,18 @@ namespace GameServer
 	public static class Matches
 	{
 		private const string DATE_FORMAT = "yyyy-MM-dd HH:mm:ss";
-		private static readonly DateTime now0 = DateTime.Now;
+		private static readonly DateTime serverStart = DateTime.Now;
 		private static readonly JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true };
 		private static readonly string[] prizes = { "5000 coins", "3000 coins", "1000 coins" };
 
 		private static readonly List<Match> matches = new List<Match>
 		{
-			new Match { matchId = 1, name = "Weekend Sprint", trackId = 0, trackLap = 2, trackDir = 0, costType = 0, costValue = 0, skillPoint = 10, begin = now0.AddDays(-2), end = now0.AddDays(5), prizes = prizes },
-			new Match { matchId = 2, name = "Night Cup", trackId = 2, trackLap = 3, trackDir = 1, costType = 1, costValue = 500, skillPoint = 0, limitType = 2, limitId = 3, begin = now0.AddDays(-1), end = now0.AddDays(6), prizes = prizes },
-			new Match { matchId = 3, name = "High Stakes", trackId = 3, trackLap = 2, trackDir = 0, costType = 1, costValue = 50000, skillPoint = 10, begin = now0.AddDays(-3), end = now0.AddDays(4), prizes = prizes },
-			new Match { matchId = 4, name = "Tokyo Grand Prix", trackId = 4, trackLap = 3, trackDir = 0, costType = 1, costValue = 1000, skillPoint = 10, limitType = 4, limitId = 2, begin = now0.AddDays(3), end = now0.AddDays(10), prizes = prizes },
-			new Match { matchId = 5, name = "London Classic", trackId = 1, trackLap = 2, trackDir = 0, costType = 0, costValue = 0, skillPoint = 10, begin = now0.AddDays(-8), end = now0.AddHours(-12), prizes = prizes },
-			new Match { matchId = 6, name = "Venice Trophy", trackId = 3, trackLap = 1, trackDir = 1, costType = 0, costValue = 0, skillPoint = 10, begin = now0.AddDays(-20), end = now0.AddDays(-10), prizes = prizes },
+			new Match { matchId = 1, name = "Weekend Sprint", trackId = 0, trackLap = 2, trackDir = 0, costType = 0, costValue = 0, skillPoint = 10, begin = serverStart.AddDays(-2), end = serverStart.AddDays(5), prizes = prizes },
+			new Match { matchId = 2, name = "Night Cup", trackId = 2, trackLap = 3, trackDir = 1, costType = 1, costValue = 500, skillPoint = 0, limitType = 2, limitId = 3, begin = serverStart.AddDays(-1), end = serverStart.AddDays(6), prizes = prizes },
+			new Match { matchId = 3, name = "High Stakes", trackId = 3, trackLap = 2, trackDir = 0, costType = 1, costValue = 50000, skillPoint = 10, begin = serverStart.AddDays(-3), end = serverStart.AddDays(4), prizes = prizes },
+			new Match { matchId = 4, name = "Tokyo Grand Prix", trackId = 4, trackLap = 3, trackDir = 0, costType = 1, costValue = 1000, skillPoint = 10, limitType = 4, limitId = 2, begin = serverStart.AddDays(3), end = serverStart.AddDays(10), prizes = prizes },
+			new Match { matchId = 5, name = "London Classic", trackId = 1, trackLap = 2, trackDir = 0, costType = 0, costValue = 0, skillPoint = 10, begin = serverStart.AddDays(-8), end = serverStart.AddHours(-12), prizes = prizes },
+			new Match { matchId = 6, name = "Venice Trophy", trackId = 3, trackLap = 1, trackDir = 1, costType = 0, costValue = 0, skillPoint = 10, begin = serverStart.AddDays(-20), end = serverStart.AddDays(-10), prizes = prizes },
 		};
 
 		private static readonly Dictionary<int, List<Run>> runs = new Dictionary<int, List<Run>>();

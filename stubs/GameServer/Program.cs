@@ -183,7 +183,7 @@ namespace GameServer
 		/// One page of a ranking: count rows from offset (no offset: the page holding the caller),
 		/// with the caller's absolute position (-1 = not ranked) and the total.
 		/// </summary>
-		private static object Page<T>(Dictionary<string, string> q, List<T> sorted, Func<T, int> uid, string list, Func<T, object> row)
+		private static object Page<T>(Dictionary<string, string> q, List<T> sorted, Func<T, int> uid, string listKey, Func<T, object> row)
 		{
 			int me = sorted.FindIndex(e => uid(e) == Int(q, "uid", 0));
 			int count = Math.Max(1, Int(q, "count", 20));
@@ -193,7 +193,7 @@ namespace GameServer
 				["myPosition"] = me,
 				["offset"] = offset,
 				["total"] = sorted.Count,
-				[list] = sorted.Skip(offset).Take(count).Select(row).ToList(),
+				[listKey] = sorted.Skip(offset).Take(count).Select(row).ToList(),
 			};
 		}
 	}

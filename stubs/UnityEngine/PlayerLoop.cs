@@ -210,7 +210,7 @@ namespace UnityEngine
 				object wait = c.routine.Current;
 				if (wait is Coroutine inner && inner.done)
 					continue;
-				c.waitFor = wait is WaitForSeconds w ? (object)(Time.time + w.seconds) : wait;
+				c.waitFor = wait is WaitForSeconds w ? Time.time + w.seconds : wait;
 				c.frame = Time.frameCount;
 				return;
 			}
