@@ -1,5 +1,6 @@
 /// <summary>
-/// The skill-point ranking: rank, avatar, name, skill points.
+/// The skill-point ranking: rank, avatar, name, skill points. WealthDataProvider shows the wealth
+/// in the last column instead.
 /// </summary>
 public class SkillDataProvider : TableDataProvider
 {
@@ -20,7 +21,7 @@ public class SkillDataProvider : TableDataProvider
 
 	public override string[] GetHeaderData()
 	{
-		return new string[] { Hili(i18n.GetString(564)), "", Hili(i18n.GetString(563)), Hili(i18n.GetString(261)) };
+		return new string[] { Hili(i18n.GetString(564)), "", Hili(i18n.GetString(563)), Hili(i18n.GetString(ValueTitleId)) };
 	}
 
 	public override string[] GetRowData(int index)
@@ -28,9 +29,16 @@ public class SkillDataProvider : TableDataProvider
 		return SetRowData(index, mResponse.userList[index - GetPageOffset()]);
 	}
 
+	protected virtual int ValueTitleId { get { return 261; } }
+
+	protected virtual object Value(EntityUserInfo info)
+	{
+		return info.skill;
+	}
+
 	public string[] SetRowData(int position, EntityUserInfo info)
 	{
-		return new string[] { Position(position), "Avatar_" + info.icon, Hili(info.name), Hili(info.skill) };
+		return new string[] { Position(position), "Avatar_" + info.icon, Hili(info.name), Hili(Value(info)) };
 	}
 
 	protected override void SendRequest(int? pageOffset, OnlineController.ResponseDelegate callback)

@@ -1,36 +1,13 @@
 /// <summary>
 /// The wealth ranking: rank, avatar, name, wealth.
 /// </summary>
-public class WealthDataProvider : TableDataProvider
+public class WealthDataProvider : SkillDataProvider
 {
-	public WealthDataProvider()
-	{
-		columns = 4;
-	}
+	protected override int ValueTitleId { get { return 266; } }
 
-	public override CellLayout[] GetHeaderLayout()
+	protected override object Value(EntityUserInfo info)
 	{
-		return new CellLayout[] { new CellLayout(0.15f), new CellLayout(0.15f), new CellLayout(0.4f), new CellLayout(0.3f) };
-	}
-
-	public override CellLayout[] GetRowLayout()
-	{
-		return new CellLayout[] { new CellLayout(0.15f), new CellLayout(0.15f, true), new CellLayout(0.4f), new CellLayout(0.3f) };
-	}
-
-	public override string[] GetHeaderData()
-	{
-		return new string[] { Hili(i18n.GetString(564)), "", Hili(i18n.GetString(563)), Hili(i18n.GetString(266)) };
-	}
-
-	public override string[] GetRowData(int index)
-	{
-		return SetRowData(index, mResponse.userList[index - GetPageOffset()]);
-	}
-
-	public string[] SetRowData(int position, EntityUserInfo info)
-	{
-		return new string[] { Position(position), "Avatar_" + info.icon, Hili(info.name), Hili(info.wealth) };
+		return info.wealth;
 	}
 
 	protected override void SendRequest(int? pageOffset, OnlineController.ResponseDelegate callback)
