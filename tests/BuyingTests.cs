@@ -14,11 +14,6 @@ public class BuyingTests : TestGame
 			Player.Settle();
 	}
 
-	private static void SetCoins(int coins)
-	{
-		GameSettings.AddCountCoin(coins - GameSettings.CountCoin);
-	}
-
 	[Fact]
 	public void GiftFromTheMainMenuIsRefusedByBillingAndTheDialogStays()
 	{
@@ -94,16 +89,7 @@ public class BuyingTests : TestGame
 
 		// Paid: the pack's coins come in and the car is bought with them.
 		Buy(info, main);
-		Billing.AnswerPaid = true;
-		try
-		{
-			Player.Click("btnConfirm");
-			Player.Settle();
-		}
-		finally
-		{
-			Billing.AnswerPaid = false;
-		}
+		ClickPaid("btnConfirm");
 		Assert.False(car.IsLocked);
 		Assert.Equal(pack.GoodAmountOrId - lack, GameSettings.CountCoin);
 		Assert.Equal(string.Format(i18n.GetString(598), car.CarName), success);

@@ -41,7 +41,7 @@ public class ExamTests : TestGame
 		LevelInfo exam = LevelInfoManager.GetExamChapter().LevelInfos[0];
 		int price = exam.TicketInfo.BuyInfo.Currency;
 		StartToMainMenu();
-		GameSettings.AddCountCoin(price - 1 - GameSettings.CountCoin);
+		SetCoins(price - 1);
 		Player.Click("btnExam");
 		Player.Settle();
 

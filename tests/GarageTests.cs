@@ -4,11 +4,6 @@ using Xunit;
 
 public class GarageTests : TestGame
 {
-	private static void SetCoins(int coins)
-	{
-		GameSettings.AddCountCoin(coins - GameSettings.CountCoin);
-	}
-
 	private static int CurrentCar()
 	{
 		return CarInfoManager.GetCurrentCarInfo().Id;

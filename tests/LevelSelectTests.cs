@@ -49,7 +49,7 @@ public class LevelSelectTests : TestGame
 		int price = chapter.UnlockChapterShopInfo.BuyInfo.Currency;
 		int firstLevel = chapter.LevelInfos[0].Id;
 		StartToMainMenu();
-		GameSettings.AddCountCoin(price - 1 - GameSettings.CountCoin);
+		SetCoins(price - 1);
 		GameSettings.IndexLevelPage = chapter.Id;
 		Player.Click("btnOffline");
 		Player.Settle();

@@ -13,7 +13,6 @@ using Xunit;
 /// </summary>
 public class OnlineTests : TestGame
 {
-	private const string HILI = "[FFFF00]";
 	private static readonly string Server = TestServer.Url;
 	private static readonly HttpClient http = new HttpClient(new HttpClientHandler { UseProxy = false });
 
@@ -37,22 +36,6 @@ public class OnlineTests : TestGame
 		ArchiveInfoManager.SkillPoint = skill;
 		Player.Click("btnOnline");
 		Player.Settle();
-	}
-
-	private static string[] Texts(TableRow row)
-	{
-		return row.mCells.Select(c => c.sprite != null ? c.sprite.spriteName : c.label.text).ToArray();
-	}
-
-	/// <summary>The player's own row, the row placed directly under the tab's self.</summary>
-	private static string[] OwnRow(TabContent tab)
-	{
-		return Texts(Enumerable.Range(0, tab.self.childCount).Select(i => tab.self.GetChild(i).GetComponent<TableRow>()).Single(r => r != null));
-	}
-
-	private static string[] Row(TabContent tab, int index)
-	{
-		return Texts(tab.tableWidget.GetRow(index));
 	}
 
 	[Fact]

@@ -11,8 +11,6 @@ using Xunit;
 /// </summary>
 public class PrizeMatchTests : TestGame
 {
-	private const string HILI = "[FFFF00]";
-
 	public PrizeMatchTests()
 	{
 		TestServer.Use();
@@ -54,16 +52,6 @@ public class PrizeMatchTests : TestGame
 		return row.GetComponentsInChildren<UILabel>().Select(l => l.text).Where(t => t != "").ToArray();
 	}
 
-	static string[] Row(TabMatch tab, int index)
-	{
-		return Cells(tab.tableWidget.GetRow(index));
-	}
-
-	static string[] Cells(TableRow row)
-	{
-		return row.mCells.Select(c => c.sprite != null ? c.sprite.spriteName : c.label.text).ToArray();
-	}
-
 	static string[] TabButtons()
 	{
 		return new[] { "btnNew", "btnStart", "btnAward" }.Where(b => Player.Button(b) != null).ToArray();
@@ -94,23 +82,14 @@ public class PrizeMatchTests : TestGame
 	public void EntryFeeWithTooFewCoinsOffersTheCoinPackAndOncePaidTakesTheFeeAndOpensTheGarage()
 	{
 		OpenMatch("Uli", 2);
-		GameSettings.AddCountCoin(20000 - GameSettings.CountCoin);
+		SetCoins(20000);
 		Player.Click("btnNew");
 		Player.Settle();
 		Assert.Contains("Price 50000, short by 30000", Player.Labels());
 		Assert.Contains("¥4 for 40000 coins", Player.Labels());
 		Assert.Null(Player.Button("btnDoubleLine"));
 
-		Billing.AnswerPaid = true;
-		try
-		{
-			Player.Click("btnConfirm");
-			Player.Settle();
-		}
-		finally
-		{
-			Billing.AnswerPaid = false;
-		}
+		ClickPaid("btnConfirm");
 		Assert.Equal(20000 + 40000 - 50000, GameSettings.CountCoin);
 		Assert.True(SceneConstant.isAwardRank);
 		Assert.Equal("High Stakes\nAny car allowed", Player.Button("btnDoubleLine").GetComponentInChildren<UILabel>().text);
@@ -180,7 +159,7 @@ public class PrizeMatchTests : TestGame
 		string[] own = { HILI + "4", "Avatar_0", HILI + "Wes", HILI + "CAMARO", HILI + "01:40.00", HILI + "Replay" };
 		Assert.Equal(own, Row(tab, 3));
 		Assert.NotNull(Player.Button("3_5"));
-		Assert.Equal(own.Take(5), Cells(Enumerable.Range(0, tab.self.childCount).Select(i => tab.self.GetChild(i).GetComponent<TableRow>()).Single(r => r != null)).Take(5));
+		Assert.Equal(own.Take(5), OwnRow(tab).Take(5));
 		Assert.Equal(new[] { "btnStart" }, TabButtons());
 	}
 }

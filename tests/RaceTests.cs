@@ -85,16 +85,7 @@ public class RaceTests : TestGame
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(0, GameSettings.CountN2O);
 
-		Billing.AnswerPaid = true;
-		try
-		{
-			Player.Click("n2oWidget0");
-			Player.Settle();
-		}
-		finally
-		{
-			Billing.AnswerPaid = false;
-		}
+		ClickPaid("n2oWidget0");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(10, GameSettings.CountN2O);
 		Assert.Equal("10", hud.labelN2O.text);
