@@ -4,12 +4,9 @@ public class PlatformUtil
 	private static readonly PlatformUtil mInstance = new PlatformUtil();
 	public static PlatformUtil Instance { get { return mInstance; } }
 
-	/// <summary>The player's rank index last pushed to the native layer, -1 before any.</summary>
-	public int ArchiveIndex { get; private set; } = -1;
-
+	/// <summary>The player's rank index for the native layer, which is not there.</summary>
 	public void Push_SetArchiveIndex(int index)
 	{
-		ArchiveIndex = index;
 	}
 
 	/// <summary>This device has no gravity sensor.</summary>

@@ -82,7 +82,7 @@ namespace GameServer
 
 		private static int Uid(Dictionary<string, string> q)
 		{
-			return q.TryGetValue("uid", out string v) ? int.Parse(v) : 0;
+			return Server.Int(q, "uid", 0);
 		}
 
 		/// <summary>The runs of a match, fastest first (equal times: the earliest uploaded).</summary>
@@ -149,11 +149,7 @@ namespace GameServer
 		/// <summary>A page of a match's leaderboard, as Server.Page pages the other rankings.</summary>
 		public static object Rank(Dictionary<string, string> q, JsonNode body)
 		{
-			List<Run> sorted = Sorted(int.Parse(q["matchId"]));
-			int me = sorted.FindIndex(r => r.userId == Uid(q));
-			int count = Math.Max(1, q.TryGetValue("count", out string c) ? int.Parse(c) : 20);
-			int offset = q.TryGetValue("offset", out string o) ? int.Parse(o) : me < 0 ? 0 : me / count * count;
-			return new { myPosition = me, offset, total = sorted.Count, rankList = sorted.Skip(offset).Take(count).ToList() };
+			return Server.Page(q, Sorted(int.Parse(q["matchId"])), r => r.userId, "rankList", r => r);
 		}
 
 		/// <summary>
@@ -192,14 +188,9 @@ namespace GameServer
 		{
 			string path = q["path"];
 			int uid = Uid(q);
-			Run run = runs.Values.SelectMany(l => l).First(r => r.userId == uid && ReplayPath(RunMatch(r), uid) == path);
+			Run run = runs.First(p => ReplayPath(p.Key, uid) == path).Value.First(r => r.userId == uid);
 			StoreReplay(run, path, body);
 			return new { status = 0 };
-		}
-
-		private static int RunMatch(Run run)
-		{
-			return runs.First(p => p.Value.Contains(run)).Key;
 		}
 
 		public static object GetReplay(Dictionary<string, string> q, JsonNode body)

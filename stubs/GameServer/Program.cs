@@ -122,7 +122,7 @@ namespace GameServer
 			context.Response.Close();
 		}
 
-		private static int Int(Dictionary<string, string> q, string key, int fallback)
+		internal static int Int(Dictionary<string, string> q, string key, int fallback)
 		{
 			return q.TryGetValue(key, out string v) ? int.Parse(v) : fallback;
 		}
@@ -183,7 +183,7 @@ namespace GameServer
 		/// One page of a ranking: count rows from offset (no offset: the page holding the caller),
 		/// with the caller's absolute position (-1 = not ranked) and the total.
 		/// </summary>
-		private static object Page<T>(Dictionary<string, string> q, List<T> sorted, Func<T, int> uid, string listKey, Func<T, object> row)
+		internal static object Page<T>(Dictionary<string, string> q, List<T> sorted, Func<T, int> uid, string listKey, Func<T, object> row)
 		{
 			int me = sorted.FindIndex(e => uid(e) == Int(q, "uid", 0));
 			int count = Math.Max(1, Int(q, "count", 20));

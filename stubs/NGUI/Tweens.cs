@@ -16,8 +16,6 @@ public abstract class UITweener : MonoBehaviour
 	private float mFactor;
 	private bool mForward = true;
 
-	public float tweenFactor { get { return mFactor; } }
-
 	/// <summary>Back to the start, to play again.</summary>
 	public void Reset()
 	{

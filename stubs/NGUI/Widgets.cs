@@ -33,7 +33,6 @@ public class UIPanel : MonoBehaviour
 {
 	public int depth;
 	public Vector4 clipRange;
-	public float alpha = 1;
 
 	public GameObject cachedGameObject { get { return gameObject; } }
 }
@@ -46,7 +45,6 @@ public class UIEventListener : MonoBehaviour
 	public delegate void IntDelegate(GameObject go, int type, bool confirm);
 
 	public VoidDelegate onClick;
-	public BoolDelegate onPress;
 
 	public static UIEventListener Get(GameObject go)
 	{

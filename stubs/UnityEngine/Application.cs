@@ -61,8 +61,7 @@ namespace UnityEngine
 
 		public static AsyncOperation UnloadUnusedAssets()
 		{
-			foreach (string path in Loader.assets.Keys.ToList())
-				Loader.assets.Remove(path);
+			Loader.assets.Clear();
 			return new AsyncOperation { mProgress = 1, mDone = true };
 		}
 	}
@@ -96,8 +95,6 @@ namespace UnityEngine
 		public static void SetFloat(string key, float value) { Set(key, value); }
 		public static string GetString(string key, string defaultValue = "") { return Prefs.TryGetValue(key, out JsonElement v) && v.ValueKind == JsonValueKind.String ? v.GetString() : defaultValue; }
 		public static void SetString(string key, string value) { Set(key, value); }
-		public static bool HasKey(string key) { return Prefs.ContainsKey(key); }
-		public static void DeleteKey(string key) { Prefs.Remove(key); Save(); }
 
 		/// <summary>Forgets everything and reads the file at the current path again.</summary>
 		public static void Reload() { prefs = null; }
@@ -111,14 +108,12 @@ namespace UnityEngine
 		public static float timeScale { get; set; } = 1;
 		public static float deltaTime { get; private set; }
 		public static float time { get; private set; }
-		public static float realtimeSinceStartup { get; private set; }
 		public static int frameCount { get; internal set; }
 
 		internal static void Advance()
 		{
 			deltaTime = frameLength * timeScale;
 			time += deltaTime;
-			realtimeSinceStartup += frameLength;
 		}
 	}
 
@@ -128,36 +123,26 @@ namespace UnityEngine
 		public static int height { get; set; } = 1080;
 	}
 
-	/// <summary>What the player does, as the host or a test sets it for the next frame.</summary>
+	/// <summary>What the player does, as the host or a test sets it for the next frame: keys only,
+	/// no mouse or touch.</summary>
 	public sealed class Input
 	{
 		private static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
-		private static bool mouseHeld, mouseDown, mouseUp;
 
-		public static Vector3 mousePosition { get; private set; }
+		public static Vector3 mousePosition { get; }
 		public static int touchCount { get { return 0; } }
 		public static Touch GetTouch(int index) { throw new ArgumentOutOfRangeException(nameof(index)); }
-		public static bool GetMouseButton(int button) { return button == 0 && mouseHeld; }
-		public static bool GetMouseButtonDown(int button) { return button == 0 && mouseDown; }
-		public static bool GetMouseButtonUp(int button) { return button == 0 && mouseUp; }
+		public static bool GetMouseButton(int button) { return false; }
+		public static bool GetMouseButtonDown(int button) { return false; }
+		public static bool GetMouseButtonUp(int button) { return false; }
 		public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
 
 		/// <summary>The key is released during the next frame (the Android back key is Escape).</summary>
 		public static void SimulateKeyUp(KeyCode key) { keysUp.Add(key); }
 
-		/// <summary>Presses, moves or releases the mouse for the next frame.</summary>
-		public static void SimulateMouse(bool held, Vector3 position)
-		{
-			mouseDown = held && !mouseHeld;
-			mouseUp = !held && mouseHeld;
-			mouseHeld = held;
-			mousePosition = position;
-		}
-
 		internal static void EndFrame()
 		{
 			keysUp.Clear();
-			mouseDown = mouseUp = false;
 		}
 	}
 
@@ -165,13 +150,8 @@ namespace UnityEngine
 	{
 		/// <summary>Log lines go to standard error only when asked for.</summary>
 		public static bool echo = Environment.GetEnvironmentVariable("UNITY_LOG") == "1";
-		public static readonly List<string> lines = new List<string>();
-
 		public static void Log(object message)
 		{
-			lines.Add(message?.ToString());
-			if (lines.Count > 1000)
-				lines.RemoveAt(0);
 			if (echo)
 				Console.Error.WriteLine(message);
 		}

@@ -16,7 +16,7 @@ namespace UnityEngine
 		public float volume = 1;
 		public bool loop;
 		public bool playOnAwake { get; set; } = true;
-		public bool isPlaying { get { return mPlaying && enabled && gameObject.activeInHierarchy; } }
+		public bool isPlaying { get { return mPlaying && isActiveAndEnabled; } }
 
 		public void Play() { mPlaying = true; }
 		public void Stop() { mPlaying = false; }

@@ -31,16 +31,6 @@ namespace UnityEngine
 			PlayerLoop.invokes.RemoveAll(p => p.owner == this && p.method == methodName);
 		}
 
-		public void CancelInvoke()
-		{
-			PlayerLoop.invokes.RemoveAll(p => p.owner == this);
-		}
-
-		public bool IsInvoking(string methodName)
-		{
-			return PlayerLoop.invokes.Exists(p => p.owner == this && p.method == methodName);
-		}
-
 		/// <summary>Runs the routine at once up to its first yield, then as the yields say.</summary>
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
@@ -48,19 +38,6 @@ namespace UnityEngine
 			PlayerLoop.coroutines.Add(c);
 			PlayerLoop.Step(c);
 			return c;
-		}
-
-		public void StopCoroutine(Coroutine routine)
-		{
-			if (routine != null)
-				routine.done = true;
-		}
-
-		public void StopAllCoroutines()
-		{
-			foreach (Coroutine c in PlayerLoop.coroutines)
-				if (c.owner == this)
-					c.done = true;
 		}
 	}
 

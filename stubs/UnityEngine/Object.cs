@@ -85,7 +85,6 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() { return mGameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return mGameObject.GetComponentsInChildren<T>(includeInactive); }
 		public T[] GetComponents<T>() { return mGameObject.GetComponents<T>(); }
-		public void SendMessage(string methodName) { mGameObject.SendMessage(methodName); }
 	}
 
 	public class Behaviour : Component
@@ -206,11 +205,6 @@ namespace UnityEngine
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
 			return PlayerLoop.AllObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
-		}
-
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			return PlayerLoop.AllObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
 		}
 
 		public static GameObject Find(string name)
