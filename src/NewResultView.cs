@@ -801,7 +801,9 @@ public class NewResultView : AbstractView
         // comparisons with GetCurrentArchivement().Id detect a promotion by the change from this
         // value.
         int currentArchive = ArchiveInfoManager.GetCurrentArchivement().Id;
-        int examArchive = -1;
+        // An exam level's 1-based position inside the exam chapter, used as the rank index. For
+        // example, the first exam level gives 1, the third gives 3.
+        int examArchive = levelInfo.ChapterId == ChapterInfoData.CPT_EXAM ? levelInfo.Id - (LevelInfoManager.GetExamChapter().LevelInfos)[0].Id + 1 : -1;
 
         if (isWin)
         {
@@ -835,9 +837,6 @@ public class NewResultView : AbstractView
                 imgPass.gameObject.SetActive(true);
                 imgPass.spriteName = "TextPASS";
 
-                // This is the exam level's 1-based position inside the exam chapter, used as the
-                // rank index. For example, the first exam level gives 1, the third gives 3.
-                examArchive = levelInfo.Id - (LevelInfoManager.GetExamChapter().LevelInfos)[0].Id + 1;
                 if (ArchiveInfoData.datas[examArchive].IsObtainedByExam == false)
                 {
                     UMengConstant.OnEvent("CarUse", String.Format("{0}_{1}", levelInfo.GID, hero.vehicle.carInfo.GID));
@@ -962,10 +961,9 @@ public class NewResultView : AbstractView
                 imgPass.gameObject.SetActive(true);
                 imgPass.spriteName = "TextFAIL";
 
-                // A failure is counted only while the exam's rank (its 1-based place in the exam
-                // chapter, as in the win branch) is not yet obtained. Regular levels count
-                // failures only until the first star.
-                if (ArchiveInfoData.datas[levelInfo.Id - (LevelInfoManager.GetExamChapter().LevelInfos)[0].Id + 1].IsObtainedByExam == false)
+                // A failure is counted only while the exam's rank is not yet obtained. Regular
+                // levels count failures only until the first star.
+                if (ArchiveInfoData.datas[examArchive].IsObtainedByExam == false)
                 {
                     levelInfo.Fail();
                 }

@@ -57,19 +57,7 @@ public class OnlineController : MonoBehaviour
 	/// </summary>
 	public void UpdateAll()
 	{
-		EntityUserInfo user = new EntityUserInfo();
-		user.name = GameSettings.HeroName;
-		user.icon = GameSettings.AvatarIndex;
-		int[] cars = CarInfoManager.GetUnlockCars();
-		user.car = (cars == null) ? 0 : cars.Length;
-		int[] paints = PaintInfoManager.GetUnlockedPaints();
-		user.paint = (paints == null) ? 0 : paints.Length;
-		user.coin = GameSettings.CountCoin;
-		user.n2o = GameSettings.CountN2O;
-		user.skill = ArchiveInfoManager.SkillPoint;
-		user.star = LevelInfoManager.StarCount;
-		user.exam = ArchiveInfoManager.PassCount;
-		user.wealth = WealthManager.Wealth;
+		EntityUserInfo user = EntityUserInfo.OfPlayer();
 
 		List<EntityRecord> records = new List<EntityRecord>();
 		// The car of a record is not saved: it is taken to be the car driven now, the one that set

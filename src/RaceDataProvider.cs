@@ -42,8 +42,7 @@ public class RaceDataProvider : TableDataProvider
 		if (cid == null && position >= GetPageOffset() && position < GetPageOffset() + mResponse.recordList.Count)
 			cid = mResponse.recordList[position - GetPageOffset()].cid;
 		string car = (cid == null) ? i18n.GetString(219) : CarInfoManager.GetCarInfoByGID(cid.Value).CarName;
-		int hundredths = (int)System.Math.Round(info.time * 100);
-		string time = string.Format("{0:00}:{1:00}.{2:00}", hundredths / 6000, hundredths / 100 % 60, hundredths % 100);
+		string time = RaceUIBase.FormatSeconds(0, (int)System.Math.Round(info.time * 100));
 		return new string[] { Position(position), "Avatar_" + info.icon, Hili(info.name), Hili(car), Hili(time) };
 	}
 

@@ -32,13 +32,7 @@ public class RaceManager : MonoBehaviour
 		levelConfig = new LevelConfig(SceneConstant.isAwardRank ? AwardRankManager.CurrentEntity.trackLap.Value : LevelInfoManager.GetSelectedLevelInfo().RoundAmount);
 
 		CarInfo carInfo = CarInfoManager.GetCurrentCarInfo();
-		racer = new RaceVehicle();
-		racer.carInfo = carInfo;
-		racer.carId = carInfo.Id;
-		racer.carGid = carInfo.GID;
-		racer.isHero = true;
-		racer.namePlayer = GameSettings.HeroName;
-		racer.carName = carInfo.CarName;
+		racer = new RaceVehicle(carInfo, GameSettings.HeroName, true);
 		mHeroCar = CarFacotry.GetCar(racer.carGid);
 		mHeroPaint = MaterialFactory.GetMaterial("Paint" + carInfo.GetCurrentSelectedPaint().GID);
 	}

@@ -146,13 +146,7 @@ public class RaceUIBase : MonoBehaviour
 		for (int i = 0; i < (matchAIs != null ? matchAIs.Count : aiInfos.Length); ++i)
 		{
 			CarInfo carInfo = matchAIs != null ? CarInfoManager.GetCarInfoByGID(matchAIs[i].carId.Value) : CarInfoManager.GetCarInfoById(aiInfos[i].CarId);
-			RaceVehicle vehicle = new RaceVehicle();
-			vehicle.carInfo = carInfo;
-			vehicle.carId = carInfo.Id;
-			vehicle.carGid = carInfo.GID;
-			vehicle.isHero = false;
-			vehicle.namePlayer = matchAIs != null ? matchAIs[i].aiName : aiInfos[i].RoleInfo.Name;
-			vehicle.carName = carInfo.CarName;
+			RaceVehicle vehicle = new RaceVehicle(carInfo, matchAIs != null ? matchAIs[i].aiName : aiInfos[i].RoleInfo.Name, false);
 			RaceRegister register = new RaceRegister(vehicle, circles);
 			for (int j = 0; j < circles; ++j)
 			{

@@ -4,9 +4,17 @@
 public class RaceVehicle
 {
 	public CarInfo carInfo;
-	public int carId;
-	public int carGid;
 	public bool isHero;
 	public string namePlayer;
-	public string carName;
+
+	public RaceVehicle(CarInfo carInfo, string namePlayer, bool isHero)
+	{
+		this.carInfo = carInfo;
+		this.namePlayer = namePlayer;
+		this.isHero = isHero;
+	}
+
+	public int carId { get { return carInfo.Id; } }
+	public int carGid { get { return carInfo.GID; } }
+	public string carName { get { return carInfo.CarName; } }
 }

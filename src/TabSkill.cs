@@ -35,25 +35,7 @@ public class TabSkill : TabContent
 	{
 		if(userInfo == null)
 		{
-			userInfo = new EntityUserInfo();				
-			
-			userInfo.name 	= GameSettings.HeroName;
-			userInfo.icon 	= GameSettings.AvatarIndex;
-			
-			int[] cars = CarInfoManager.GetUnlockCars();
-			// A null unlock list counts as zero.
-			userInfo.car 	= (cars == null) ? 0 : cars.Length;
-			
-			int[] paints = PaintInfoManager.GetUnlockedPaints();
-			userInfo.paint 	= (paints == null) ? 0 : paints.Length;
-			
-			userInfo.coin 	= GameSettings.CountCoin;
-			userInfo.n2o 	= GameSettings.CountN2O;
-			userInfo.skill 	= ArchiveInfoManager.SkillPoint;
-			userInfo.star 	= LevelInfoManager.StarCount;
-			userInfo.exam 	= ArchiveInfoManager.PassCount;
-			userInfo.wealth 	= WealthManager.Wealth;
-			
+			userInfo = EntityUserInfo.OfPlayer();
 		}
 		return userInfo;
 	}
