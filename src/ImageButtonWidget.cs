@@ -6,8 +6,6 @@ using UnityEngine;
 [RequireComponent(typeof(BoxCollider))]
 public class ImageButtonWidget : AbstractWidget
 {
-	public UISprite img;
-
 	public void SetDelegate(UIEventListener.VoidDelegate del)
 	{
 		UIEventListener.Get(gameObject).onClick = del;

@@ -9,13 +9,8 @@ public class SwitcherAnimationWidget : MonoBehaviour
 	public GameObject objOn;
 	public GameObject objOff;
 
-	private bool mIsOn;
-
-	public bool IsOn											{ get{ return mIsOn; } }
-
 	public void Init(bool on)
 	{
-		mIsOn = on;
 		objOn.SetActive(on);
 		objOff.SetActive(!on);
 	}
