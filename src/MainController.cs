@@ -37,10 +37,7 @@ public class MainController : AbstractController
 		UpdateGift(null);
 		if (onlineLevel != null)
 		{
-			if (onlineLevel.ChapterId == ChapterInfoData.CPT_EXAM)
-				ViewOnline.Show(this, null, ViewOnline.TabEnum.Exam, 0, onlineLevel.Id);
-			else
-				ViewOnline.Show(this, null, ViewOnline.TabEnum.Level, onlineLevel.Id);
+			ViewOnline.ShowRecords(this, null, onlineLevel);
 			onlineLevel = null;
 		}
 		mainView.btnArchive.SetDelegate(go => ComponentConstant.CreateArchiveDialog(null, this, close => ComponentConstant.RemoveDialogArchive()));

@@ -55,15 +55,7 @@ public class NewResultController : AbstractController
 	/// </summary>
 	void ShowOnline(GameObject button)
 	{
-		LevelInfo info = LevelInfoManager.GetSelectedLevelInfo();
-		if (info.ChapterId == ChapterInfoData.CPT_EXAM)
-		{
-			ViewOnline.Show(null, resultView.parentPan, ViewOnline.TabEnum.Exam, 0, info.Id);
-		}
-		else
-		{
-			ViewOnline.Show(null, resultView.parentPan, ViewOnline.TabEnum.Level, info.Id);
-		}
+		ViewOnline.ShowRecords(null, resultView.parentPan, LevelInfoManager.GetSelectedLevelInfo());
 	}
 
 	public override void Back(GameObject button)

@@ -65,6 +65,15 @@ public class ViewOnline : AbstractView
         Create(parentPanel);
     }
 
+    /// <summary>The online records of a level, on the exam tab for an exam.</summary>
+    public static void ShowRecords(MainController controller, GameObject parentPanel, LevelInfo level)
+    {
+        if (level.ChapterId == ChapterInfoData.CPT_EXAM)
+            Show(controller, parentPanel, TabEnum.Exam, 0, level.Id);
+        else
+            Show(controller, parentPanel, TabEnum.Level, level.Id);
+    }
+
     static void Create(GameObject parentPanel)
     {
         GameObject go = (GameObject)GameObject.Instantiate(Resources.Load("Prefab/View/ViewOnline"));
