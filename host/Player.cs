@@ -59,7 +59,12 @@ public static class Player
 	/// the last one, on top, when several match.</summary>
 	public static GameObject Button(string name)
 	{
-		return Buttons().LastOrDefault(g => Path(g) == name || Path(g).EndsWith("/" + name));
+		return Buttons().LastOrDefault(g => Named(g, name));
+	}
+
+	private static bool Named(GameObject g, string name)
+	{
+		return Path(g) == name || Path(g).EndsWith("/" + name);
 	}
 
 	public static void Click(string name)
@@ -70,7 +75,7 @@ public static class Player
 
 	public static void Type(string name, string text)
 	{
-		UIInput input = PlayerLoop.AllObjects().Where(g => g.activeInHierarchy && (Path(g) == name || Path(g).EndsWith("/" + name)))
+		UIInput input = PlayerLoop.AllObjects().Where(g => g.activeInHierarchy && Named(g, name))
 			.Select(g => g.GetComponent<UIInput>()).LastOrDefault(i => i != null) ?? throw new ArgumentException("No input " + name);
 		input.text = text;
 		input.onSubmit?.Invoke(text);
@@ -92,8 +97,13 @@ public static class Player
 	/// <summary>The texts of active labels, those inside a button after its name.</summary>
 	public static List<string> Labels()
 	{
+		return ShownLabels().Select(l => l.processedText).ToList();
+	}
+
+	private static IEnumerable<UILabel> ShownLabels()
+	{
 		return PlayerLoop.AllObjects().Where(Visible).SelectMany(g => g.GetComponents<UILabel>())
-			.Where(l => l.enabled && l.processedText.Trim() != "").Select(l => l.processedText).ToList();
+			.Where(l => l.enabled && l.processedText.Trim() != "");
 	}
 
 	public static string Screen()
@@ -108,10 +118,7 @@ public static class Player
 			string name = buttons.Count(o => o.name == b.name) > 1 ? b.transform.parent.name + "/" + b.name : b.name;
 			lines.Add("[" + name + "] " + string.Join(" ", labels.Select(l => l.processedText).Where(t => t.Trim() != "")));
 		}
-		foreach (GameObject g in PlayerLoop.AllObjects().Where(Visible))
-			foreach (UILabel l in g.GetComponents<UILabel>())
-				if (l.enabled && !inButtons.Contains(l) && l.processedText.Trim() != "")
-					lines.Add(l.processedText);
+		lines.AddRange(ShownLabels().Where(l => !inButtons.Contains(l)).Select(l => l.processedText));
 		return string.Join("\n", lines);
 	}
 

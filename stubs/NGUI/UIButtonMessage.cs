@@ -1,8 +1,6 @@
 // Stand-in for NGUI's UIButtonMessage: a click on its object calls the method functionName on
 // target. A prefab description cannot hold a reference to another object, so a null target
 // means the nearest object, from this one up, whose scripts have that method.
-using System.Linq;
-using System.Reflection;
 using UnityEngine;
 
 public class UIButtonMessage : MonoBehaviour
@@ -21,7 +19,7 @@ public class UIButtonMessage : MonoBehaviour
 			return;
 		for (Transform t = transform; target == null && t != null; t = t.parent)
 			foreach (MonoBehaviour mb in t.GetComponents<MonoBehaviour>())
-				if (mb.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Any(m => m.Name == functionName))
+				if (PlayerLoop.FindMethod(mb.GetType(), functionName, 0) != null)
 					target = t.gameObject;
 		if (target != null)
 			target.SendMessage(functionName);

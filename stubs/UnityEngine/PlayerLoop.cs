@@ -165,7 +165,7 @@ namespace UnityEngine
 			}
 		}
 
-		private static MethodInfo FindMethod(Type type, string name, int argCount)
+		internal static MethodInfo FindMethod(Type type, string name, int argCount)
 		{
 			if (methods.TryGetValue((type, name), out MethodInfo found))
 				return found;
